@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Collections;
 using System.Xml;
 using System.Xml.Serialization;

@@ -1,22 +1,12 @@
 using System;
 using Welririx.Core;
 using Welririx.Core.Attributes;
-using Welririx.Core.Configuration;
 using Welririx.Core.Data;
-using Welririx.Core.DBBuilder;
 using Welririx.Core.Business;
-using Welririx.Core.Exceptions;
-using Welririx.Core.DBBuilder.Naming;
-using Welririx.Core.FileUtilities;
-using Welririx.Core.Security.Credentials;
-using Welririx.Core.Security.Providers;
-using Welririx.Log;
 using System.Xml.Serialization;
 using Welririx.Core.Data.Paging;
 using System.Runtime.Serialization;
-using Welririx.Core.Client.Operations;
 using System.ServiceModel;
-using Welririx.Core.CodeGenerator;
 
 namespace Welririx.Core.BatchProcessing
 {

@@ -1,23 +1,12 @@
 using System;
-using System.ComponentModel;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Configuration;
 using Welririx.Core.Data;
-using Welririx.Core.DBBuilder;
-using Welririx.Core.DBBuilder.Naming;
-using Welririx.Core.Exceptions;
-using Welririx.Core.FileUtilities;
-using Welririx.Core.Framework;
-using Welririx.Core.Structures;
-using Welririx.Log;
 using System.Xml.Serialization;
 using Welririx.Core.Data.Paging;
 using System.Runtime.Serialization;
-using Welririx.Core.Client.Operations;
 using System.ServiceModel;
 using Welririx.Core.Attributes;
-using Welririx.Core.CodeGenerator;
 
 namespace Welririx.Core.BatchProcessing
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
 using System.Runtime;
 using System.Runtime.Serialization;
 using Welririx.Core;

@@ -8,7 +8,6 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Service;
 using Welririx.Resources;
 
 namespace Welririx.Core.BatchProcessing {

@@ -3,15 +3,11 @@
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.BusinessObjects;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.DataRules;
-using Welririx.Core.Resources;
-using Welririx.Core.Search;
-using Welririx.Core.Tracing;
 using System;
 using System.Data;
+using System.Text;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 

@@ -1,9 +1,7 @@
 using System;
 using Welririx.Core;
 using Welririx.Core.Security;
-using Welririx.Core.Cache;
 using Welririx.Core.Data;
-using Welririx.Core.ServerApplication;
 using Welririx.Core.Business;
 
 using System.Runtime.Serialization;

@@ -1,12 +1,6 @@
 using System;
 using Welririx.Core;
-using Welririx.Core.Cache.Provider;
-using Welririx.Core.ExceptionManagement;
-using Welririx.Core.Reporting;
 using Welririx.Core.Security;
-using Welririx.Core.Licensing;
-using Welririx.Core.Installation;
-using Welririx.Core.Setup.Deployer;
 using Welririx.Core.Business;
 using Welririx.Core.Data.Paging;
 

@@ -5,15 +5,8 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 
 using Welririx.Core.Business;
-using Welririx.Core.Business.PropertyData;
-using Welririx.Core.Cache;
-using Welririx.Core.Cache.Provider;
-using Welririx.Core.ExceptionManagement;
 using Welririx.Core.Data;
-using Welririx.Core.Data.IDOperationData;
-using Welririx.Core.Data.ResultData;
 using Welririx.Core.Security;
-using Welririx.Core.ServerApplication;
 
 
 using System.Runtime.Serialization;

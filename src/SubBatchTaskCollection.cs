@@ -5,7 +5,6 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Business;
-using Welririx.Core.Utilities;
 
 namespace Welririx.Core.BatchProcessing
 {

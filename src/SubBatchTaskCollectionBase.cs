@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using Welririx.Core;
@@ -7,7 +6,6 @@ using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Business;
-using Welririx.Core.Utilities;
 
 namespace Welririx.Core.BatchProcessing
 {

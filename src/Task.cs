@@ -8,18 +8,14 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Serialization;
-using Welririx.Calendar;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
 using Welririx.Core.BatchManager.BatchTasks;
-using Welririx.Core.BatchManager.Dispatching;
 using Welririx.Core.Business;
 using Welririx.Core.ConfigurationNew.Derived.BatchManager;
 using Welririx.Core.ConfigurationNew.Derived.BatchProcessing;
 using Welririx.Core.Data;
-using Welririx.Core.Diagnostic;
 using Welririx.Core.Expressions;
-using Welririx.Core.Serialization;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data.Paging;
 

@@ -3,10 +3,7 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Business.Caching;
 using Welririx.Core.Data;
-using Welririx.Core.Utility;
-using Welririx.Diagnostics;
 using Welririx.Core.Attributes;
 namespace Welririx.Core.BatchProcessing {
     /// <summary>

@@ -1,14 +1,11 @@
 using System;
-using Welririx.Strings;
 using System.CodeDom.Compiler;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.Xml.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.BusinessRules;
 using Welririx.Core.Data;
-using Welririx.Core.Messaging;
 
 namespace Welririx.Core.BatchProcessing
 {

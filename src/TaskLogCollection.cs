@@ -1,5 +1,4 @@
 using Welririx.Core.Attributes;
-using Welririx.Core.Collections;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Business;
 using Welririx.Core.Data;

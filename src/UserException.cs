@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Welririx.Common.Configuration;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.BatchManager;

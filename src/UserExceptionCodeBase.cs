@@ -6,9 +6,7 @@ using System.CodeDom.Compiler;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Security;
-using Welririx.Core.Utils;
 using Welririx.Core.Data;
-using Welririx.Core.Data.Utils;
 using Welririx.Core.Attributes;
 
 namespace Welririx.Core.BatchProcessing

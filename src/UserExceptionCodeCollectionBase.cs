@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.CodeDom.Compiler;
 using Welririx.Core;
-using Welririx.Core.Utility;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Business;

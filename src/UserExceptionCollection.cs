@@ -7,12 +7,10 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 
-using Welririx.Foundation;
 
 using Welririx.Core;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.Business;
-using Welririx.Core.Business.Caching;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 

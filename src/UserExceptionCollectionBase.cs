@@ -6,17 +6,13 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.CodeDom.Compiler;
 
-using Welririx.Foundation;
 
 using Welririx.Core;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Packaging;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Messaging.Tokens;
-using Welririx.Core.Messaging;
 
 namespace Welririx.Core.BatchProcessing {
 	/// <summary>
