@@ -146,6 +146,12 @@ namespace Welririx.Core.Data
 			}
 		}
 
+		/// <summary>Closes the thread's connection, rolling back what it left open; for a thread that ends.</summary>
+		public static void EndThread()
+		{
+			Close();
+		}
+
 		private static void Close()
 		{
 			if (t_connection != null)

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting;
+using System.Threading;
+using Welririx.Core.BatchManager.BatchTasks;
+using Welririx.Core.BatchProcessing;
+using Welririx.Core.ConfigurationNew.Derived.BatchManager;
+using Welririx.Core.Data;
+using Welririx.Core.Remoting;
+using Welririx.Core.Security;
+
+namespace Welririx.Core.BatchManager
+{
+	/// <summary>
+	/// Queues batch tasks and runs each on a worker thread, as many at a time as the BATCHMANAGER
+	/// section allows. With EnableRemoting it publishes itself over .NET Remoting TCP as
+	/// "BatchManager" on the section's port.
+	/// </summary>
+	public class BatchManager : MarshalByRefObject, IBatchManager
+	{
+		public const string ObjectUri = "BatchManager";
+
+		private readonly BatchManagerConfiguration _configuration;
+		private readonly List<IBatchTask> _queued = new List<IBatchTask>();
+		private readonly Dictionary<IBatchTask, Thread> _running = new Dictionary<IBatchTask, Thread>();
+		private readonly int _workers;
+		private ChannelLocation _channel;
+		private ObjRef _published;
+		private bool _started;
+
+		public BatchManager(BatchManagerConfiguration configuration)
+		{
+			_configuration = configuration;
+			BatchManagerConfig section = (BatchManagerConfig)ServerApplication.ConfigContext.GetConfig("BATCHMANAGER");
+			_workers = Math.Max(1, section.ServerSettings.WorkersPerProcessorForGeneration * Environment.ProcessorCount);
+			if (configuration.EnableRemoting)
+				_channel = new ChannelLocation(ChannelLocation.Scheme.Tcp, section.ServerSettings.Port);
+		}
+
+		public void Start()
+		{
+			if (_channel != null && _published == null)
+			{
+				new ChannelService().GetChannel(_channel);
+				_published = RemotingServices.Marshal(this, ObjectUri, typeof(IBatchManager));
+			}
+			lock (_queued)
+			{
+				_started = true;
+				Dispatch();
+			}
+		}
+
+		/// <summary>Stops taking tasks from the queue and withdraws the remoting publication; running tasks finish.</summary>
+		public void Stop()
+		{
+			lock (_queued)
+				_started = false;
+			if (_published != null)
+			{
+				RemotingServices.Disconnect(this);
+				new ChannelService().CloseChannel(_channel);
+				_published = null;
+			}
+		}
+
+		public void EnqueueTask(IBatchTask task)
+		{
+			lock (_queued)
+			{
+				task.TaskStatus = BatchTaskStatus.Queued;
+				_queued.Add(task);
+				Dispatch();
+			}
+		}
+
+		public void EnqueueTask(int taskKey, TaskType type, object[] args)
+		{
+			Schedule schedule = new Schedule { ScheduleKey = (int)args[0] };
+			Task task = new Task { TaskKey = taskKey };
+			WelririxBatchTask batchTask = new WelririxBatchTask(schedule, task, UserSecurityService.CurrentUser);
+			if (args.Length > 2)
+				batchTask.Options.RunNumber = (string)args[2];
+			EnqueueTask(batchTask);
+		}
+
+		/// <summary>Enqueues the task named by the options with its first schedule.</summary>
+		public void EnqueueTask(TaskOptions options)
+		{
+			Task task = new Task();
+			task.Load(null, options).Assert();
+			ISchedule schedule;
+			task.GetAssociatedSchedule(out schedule).Assert();
+			WelririxBatchTask batchTask = new WelririxBatchTask(schedule, task, UserSecurityService.CurrentUser);
+			batchTask.Options = options;
+			EnqueueTask(batchTask);
+		}
+
+		public IBatchTaskProxy GetTaskById(int taskKey)
+		{
+			lock (_queued)
+				return _queued.Concat(_running.Keys).FirstOrDefault(t => t.TaskKey == taskKey);
+		}
+
+		public bool HaltTaskById(int taskKey)
+		{
+			lock (_queued)
+			{
+				IBatchTask task = _queued.FirstOrDefault(t => t.TaskKey == taskKey);
+				if (task != null)
+				{
+					_queued.Remove(task);
+					task.TaskStatus = BatchTaskStatus.Halted;
+					return true;
+				}
+				task = _running.Keys.FirstOrDefault(t => t.TaskKey == taskKey);
+				if (task == null)
+					return false;
+				task.TaskStatus = BatchTaskStatus.Halted;
+				_running[task].Abort();
+				return true;
+			}
+		}
+
+		public IList<IBatchTaskProxy> GetWorkerPoolTasks()
+		{
+			lock (_queued)
+				return _queued.Concat(_running.Keys).Cast<IBatchTaskProxy>().ToList();
+		}
+
+		public void WaitForTasksToComplete(int milliseconds)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+			lock (_queued)
+			{
+				while ((_queued.Count > 0 || _running.Count > 0) && DateTime.Now < end)
+					Monitor.Wait(_queued, end - DateTime.Now);
+			}
+		}
+
+		/// <summary>Starts the first queued tasks on free workers; called under the lock.</summary>
+		private void Dispatch()
+		{
+			while (_started && _queued.Count > 0 && _running.Count < _workers)
+			{
+				IBatchTask task = _queued[0];
+				_queued.RemoveAt(0);
+				Thread worker = new Thread(() => Work(task)) { IsBackground = true, Name = "BatchManager worker" };
+				_running[task] = worker;
+				worker.Start();
+			}
+			Monitor.PulseAll(_queued);
+		}
+
+		private void Work(IBatchTask task)
+		{
+			try
+			{
+				task.Run();
+			}
+			catch (ThreadAbortException)
+			{
+				Thread.ResetAbort();
+			}
+			catch (Exception e)
+			{
+				Logging.BatchManagerLog.LogSummary("Task " + task.TaskKey + " failed", e.ToString());
+			}
+			finally
+			{
+				DBProvider.EndThread();
+				lock (_queued)
+				{
+					_running.Remove(task);
+					Dispatch();
+				}
+			}
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+
+		public void Dispose()
+		{
+			Stop();
+		}
+	}
+}
