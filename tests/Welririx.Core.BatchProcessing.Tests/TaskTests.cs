@@ -1,0 +1,146 @@
+using System;
+using System.Collections;
+using Welririx.Core.BatchManager.BatchTasks;
+using Welririx.Core.Data;
+using Welririx.Resources;
+using Xunit;
+
+namespace Welririx.Core.BatchProcessing.Tests
+{
+	public class TaskTests : DatabaseTest
+	{
+		internal static Task NewTask(string name, string moniker = "Welririx.Example.ExampleProcess")
+		{
+			Task task = ServerApplication.NewComponent<ITask>() as Task;
+			task.TaskName = name;
+			task.Moniker = moniker;
+			task.TaskType = "NET";
+			task.Add().Assert();
+			return task;
+		}
+
+		internal static Schedule NewSchedule(Task task, string serverPath = "127.0.0.1", DateTime? next = null)
+		{
+			Server server = ServerApplication.NewComponent<IServer>() as Server;
+			server.Name = "server" + task.TaskKey;
+			server.Path = serverPath;
+			server.Port = "9091";
+			server.Add().Assert();
+			TimeSchedule time = new TimeSchedule { StartingDate = new DateTime(2026, 1, 1) };
+			time.SetNextScheduleDate(next ?? new DateTime(2026, 1, 2));
+			time.Add().Assert();
+			Schedule schedule = ServerApplication.NewComponent<ISchedule>() as Schedule;
+			schedule.Task = task;
+			schedule.Server = server;
+			schedule.TimeSchedule = time;
+			schedule.Add().Assert();
+			return schedule;
+		}
+
+		[Fact]
+		public void TaskIsSavedLoadedAndDeleted()
+		{
+			Task task = NewTask("nightly");
+			Task loaded = new Task();
+			Assert.True(loaded.Load(task.TaskKey).IsSuccess);
+			Assert.Equal("nightly", loaded.TaskName);
+
+			loaded.TaskName = "nightly2";
+			Assert.True(loaded.Update().IsSuccess);
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.TASK WHERE TASKNAME = 'nightly2'"));
+
+			Assert.True(loaded.Delete().IsSuccess);
+			Assert.Equal(0, Count("SELECT COUNT(*) FROM core_batchprocessing.TASK WHERE TASKKEY > 1"));
+		}
+
+		[Fact]
+		public void ScheduleLogsAndNavigates()
+		{
+			Task task = NewTask("nightly");
+			Schedule schedule = NewSchedule(task);
+			Assert.True(schedule.AddLogEntry("first").IsSuccess);
+			Assert.True(schedule.AddLogEntry("Completed", "second").IsSuccess);
+
+			Task loaded = new Task();
+			loaded.Load(task.TaskKey).Assert();
+			ISchedule associated;
+			Assert.True(loaded.GetAssociatedSchedule(out associated).IsSuccess);
+			Assert.Equal(schedule.ScheduleKey, associated.ScheduleKey);
+
+			ITaskLog[] logs;
+			Assert.True(loaded.GetLogs(1, out logs).IsSuccess);
+			Assert.Single(logs);
+			Assert.Equal("second", logs[0].Note);
+
+			IBatchTaskProxy proxy;
+			Assert.True(loaded.ConvertLogToTaskProxy(out proxy).IsSuccess);
+			Assert.Equal("Completed", proxy.Status);
+
+			TaskLogCollection oldestFirst = new TaskLogCollection();
+			oldestFirst.LoadTaskLogs(schedule.ScheduleKey).Assert();
+			Assert.Equal("Active", ((ITaskLog)oldestFirst[0]).Status);
+		}
+
+		[Fact]
+		public void SubTasksAndRootSchedule()
+		{
+			Task root = NewTask("root");
+			Task middle = NewTask("middle");
+			Task leaf = NewTask("leaf");
+			Schedule rootSchedule = NewSchedule(root);
+			Schedule middleSchedule = NewSchedule(middle);
+			foreach (Task[] link in new[] { new[] { root, middle }, new[] { middle, leaf } })
+			{
+				SubBatchTask sub = new SubBatchTask { ParentKey = link[0].TaskKey, ChildKey = link[1] };
+				Assert.True(sub.Add().IsSuccess);
+			}
+
+			ISubBatchTaskCollection children;
+			root.GetSubTasks(out children).Assert();
+			Assert.Equal(1, children.Count);
+			IScheduleCollection schedules;
+			root.GetSubTaskSchedules(out schedules).Assert();
+			Assert.Equal(middleSchedule.ScheduleKey, ((ISchedule)schedules[0]).ScheduleKey);
+
+			Assert.Equal(rootSchedule.ScheduleKey, leaf.GetRootSchedule().ScheduleKey);
+			Assert.Null(root.GetRootSchedule());
+		}
+
+		[Fact]
+		public void ScheduledTasksInWindowOnServers()
+		{
+			Task task = NewTask("nightly");
+			Schedule due = NewSchedule(task, "hosta", new DateTime(2026, 5, 1, 10, 0, 0));
+			NewSchedule(NewTask("later"), "hosta", new DateTime(2026, 5, 3));
+			NewSchedule(NewTask("elsewhere"), "hostb", new DateTime(2026, 5, 1, 11, 0, 0));
+
+			ScheduleCollection schedules = new ScheduleCollection();
+			Assert.True(schedules.LoadScheduledTasks(new[] { "HOSTA" }, new DateTime(2026, 5, 1), new DateTime(2026, 5, 2)).IsSuccess);
+			Assert.Equal(1, schedules.Count);
+			Assert.Equal(due.ScheduleKey, ((ISchedule)schedules[0]).ScheduleKey);
+			Assert.Throws<ArgumentNullException>(() => schedules.LoadScheduledTasks(new string[0], DateTime.Now, DateTime.Now));
+
+			Assert.True(task.ScheduleToRun(new DateTime(2026, 7, 1), null, due).IsSuccess);
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM resources.TIMESCHEDULE WHERE NEXTSCHEDDATE = '2026-07-01'"));
+		}
+
+		[Fact]
+		public void TaskByActiveNameAndSettings()
+		{
+			Task task = NewTask("nightly");
+			NewSchedule(task);
+			Task byName = new Task();
+			Assert.True(byName.Load(null, new TaskOptions { TaskName = "nightly" }).IsSuccess);
+			Assert.Equal(task.TaskKey, byName.TaskKey);
+			Result none = new Task().Load(null, new TaskOptions());
+			Assert.True(none.HasFailed);
+
+			Assert.Equal(4, byName.GetThreadCount());
+			Assert.Equal(100, byName.GetBatchSize());
+			Hashtable info = new Hashtable { { "TaskName", "Example" } };
+			Assert.True(byName.GetScheduledTaskInfo(ref info).IsSuccess);
+			Assert.Equal("Welririx.Example.ExampleProcess", info["Moniker"]);
+			Assert.Equal("server" + task.TaskKey, info["ServerName"]);
+		}
+	}
+}
