@@ -90,7 +90,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			criteria.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Server.Name", ComparisonOperator.Equal, "alpha"));
 			ServerCollection byName = new ServerCollection();
 			Assert.True(byName.Load(criteria).IsSuccess);
-			Assert.Equal(1, byName.Count);
+			Assert.Single(byName);
 		}
 
 		[Fact]

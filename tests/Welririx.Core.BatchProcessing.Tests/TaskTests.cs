@@ -38,9 +38,18 @@ namespace Welririx.Core.BatchProcessing.Tests
 		}
 
 		[Fact]
-		public void TaskIsSavedLoadedAndDeleted()
+		public void TaskIsSavedWithItsSchedulesLoadedAndDeleted()
 		{
-			Task task = NewTask("nightly");
+			Task template = NewTask("template");
+			Schedule other = NewSchedule(template);
+			Task task = ServerApplication.NewComponent<ITask>() as Task;
+			task.TaskName = "nightly";
+			Schedule child = (Schedule)((ScheduleCollection)task.Schedule).NewChild();
+			child.Server = other.Server;
+			child.TimeSchedule = other.TimeSchedule;
+			Assert.True(task.Add().IsSuccess);
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.SCHEDULE WHERE TASKKEY = " + task.TaskKey));
+
 			Task loaded = new Task();
 			Assert.True(loaded.Load(task.TaskKey).IsSuccess);
 			Assert.Equal("nightly", loaded.TaskName);
@@ -49,8 +58,9 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Assert.True(loaded.Update().IsSuccess);
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.TASK WHERE TASKNAME = 'nightly2'"));
 
+			Assert.True(new Schedule { ScheduleKey = child.ScheduleKey }.Delete().IsSuccess);
 			Assert.True(loaded.Delete().IsSuccess);
-			Assert.Equal(0, Count("SELECT COUNT(*) FROM core_batchprocessing.TASK WHERE TASKKEY > 1"));
+			Assert.Equal(0, Count("SELECT COUNT(*) FROM core_batchprocessing.TASK WHERE TASKNAME LIKE 'nightly%'"));
 		}
 
 		[Fact]
@@ -94,10 +104,16 @@ namespace Welririx.Core.BatchProcessing.Tests
 				SubBatchTask sub = new SubBatchTask { ParentKey = link[0].TaskKey, ChildKey = link[1] };
 				Assert.True(sub.Add().IsSuccess);
 			}
+			SubBatchTask extra = new SubBatchTask { ParentKey = leaf.TaskKey, ChildKey = root };
+			Assert.True(extra.Add().IsSuccess);
+			extra.ContinueOnError = true;
+			Assert.True(extra.Update().IsSuccess);
+			Assert.True(extra.Delete().IsSuccess);
+			Assert.True(new SubBatchTask { ParentKey = 0, ChildKey = root }.Add().HasFailed);
 
 			ISubBatchTaskCollection children;
 			root.GetSubTasks(out children).Assert();
-			Assert.Equal(1, children.Count);
+			Assert.Single(children);
 			IScheduleCollection schedules;
 			root.GetSubTaskSchedules(out schedules).Assert();
 			Assert.Equal(middleSchedule.ScheduleKey, ((ISchedule)schedules[0]).ScheduleKey);
@@ -116,7 +132,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 
 			ScheduleCollection schedules = new ScheduleCollection();
 			Assert.True(schedules.LoadScheduledTasks(new[] { "HOSTA" }, new DateTime(2026, 5, 1), new DateTime(2026, 5, 2)).IsSuccess);
-			Assert.Equal(1, schedules.Count);
+			Assert.Single(schedules);
 			Assert.Equal(due.ScheduleKey, ((ISchedule)schedules[0]).ScheduleKey);
 			Assert.Throws<ArgumentNullException>(() => schedules.LoadScheduledTasks(new string[0], DateTime.Now, DateTime.Now));
 
@@ -141,6 +157,91 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Assert.True(byName.GetScheduledTaskInfo(ref info).IsSuccess);
 			Assert.Equal("Welririx.Example.ExampleProcess", info["Moniker"]);
 			Assert.Equal("server" + task.TaskKey, info["ServerName"]);
+		}
+	
+		[Fact]
+		public void ScheduleWithMissingRelatedRecordsIsRefused()
+		{
+			Task task = NewTask("nightly");
+			Schedule schedule = NewSchedule(task);
+			foreach (string related in new[] { "Server", "Task", "TimeSchedule" })
+			{
+				Schedule refused = ServerApplication.NewComponent<ISchedule>() as Schedule;
+				refused.Server = related == "Server" ? new Server { ServerKey = 999 } : schedule.Server;
+				refused.Task = related == "Task" ? new Task { TaskKey = 999 } : task;
+				refused.TimeSchedule = related == "TimeSchedule" ? new TimeSchedule { TimeScheduleKey = 999 } : schedule.TimeSchedule;
+				Result result = refused.Add();
+				Assert.True(result.HasFailed);
+				Assert.Equal(related == "Server" ? 4539000L : related == "Task" ? 4539001L : 4539003L, result[0].Code);
+			}
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.SCHEDULE WHERE SCHEDULEKEY > 1"));
+			Assert.True(schedule.Delete().IsSuccess);
+			Assert.Equal(0, Count("SELECT COUNT(*) FROM core_batchprocessing.SCHEDULE WHERE SCHEDULEKEY > 1"));
+		}
+
+		[Fact]
+		public void TaskLogNotesAreCutAndHistoryIsOrdered()
+		{
+			Task task = NewTask("nightly");
+			ITaskLog[] logs;
+			IBatchTaskProxy proxy;
+			Assert.True(task.GetLogs(5, out logs).HasFailed);
+			Schedule schedule = NewSchedule(task);
+			Task loaded = new Task { TaskKey = task.TaskKey };
+			Result none = loaded.ConvertLogToTaskProxy(out proxy);
+			Assert.True(none.IsSuccess && none.IsNoDataFound);
+			Assert.Null(proxy);
+
+			Assert.True(new TaskLog().Add(schedule.ScheduleKey, "Running", new string('x', 450)).IsSuccess);
+			Assert.True(new TaskLog().Add(schedule.ScheduleKey, "Completed", "done").IsSuccess);
+			Assert.True(new TaskLog().Add(schedule.ScheduleKey, "Failed", null).HasFailed);
+			Assert.Equal(300, Count("SELECT LENGTH(NOTE) FROM core_batchprocessing.TASKLOG WHERE STATUS = 'Running'"));
+
+			TaskLogCollection oldestFirst = new TaskLogCollection();
+			oldestFirst.LoadTaskLogs(schedule.ScheduleKey).Assert();
+			Assert.Equal(new[] { "Running", "Completed" }, new[] { ((ITaskLog)oldestFirst[0]).Status, ((ITaskLog)oldestFirst[1]).Status });
+			Assert.True(loaded.GetLogs(5, out logs).IsSuccess);
+			Assert.Equal(new[] { "Completed", "Running" }, new[] { logs[0].Status, logs[1].Status });
+		}
+
+		[Fact]
+		public void ActiveTaskByNameAmongSeveral()
+		{
+			Task first = NewTask("nightly");
+			Assert.Equal(first.TaskKey, new TaskCollection().GetActiveTask("nightly").TaskKey);
+			Assert.Throws<ArgumentException>(() => new TaskCollection().GetActiveTask("missing"));
+
+			Task second = NewTask("nightly");
+			Assert.Throws<ArgumentException>(() => new TaskCollection().GetActiveTask("nightly"));
+			NewSchedule(first);
+			NewSchedule(second);
+			Assert.Contains("More than one", Assert.Throws<ArgumentException>(() => new TaskCollection().GetActiveTask("nightly")).Message);
+			Schedule inactive = (Schedule)((ISchedule)second.Schedule[0]);
+			inactive.ScheduleStatus = Welririx.Core.BatchManager.BatchScheduleStatus.None;
+			inactive.Update().Assert();
+			Assert.Equal(first.TaskKey, new TaskCollection().GetActiveTask("nightly").TaskKey);
+		}
+
+		[Fact]
+		public void SchedulesByCriteriaAcrossRelatedTables()
+		{
+			Task task = NewTask("nightly");
+			Schedule schedule = NewSchedule(task);
+			NewSchedule(NewTask("other"));
+			DBOperativeCollection criteria = new DBOperativeCollection();
+			criteria.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Schedule.Task.TaskName", ComparisonOperator.Equal, "nightly"));
+			ScheduleCollection schedules = new ScheduleCollection();
+			Assert.True(schedules.LoadScheduledTasks(criteria).IsSuccess);
+			Assert.Equal(schedule.ScheduleKey, ((ISchedule)schedules[0]).ScheduleKey);
+			Assert.Single(schedules);
+		}
+
+		[Fact]
+		public void SettingsFallBackOrFailWithoutAnEntry()
+		{
+			Task task = NewTask("other", "Welririx.Example.Unconfigured");
+			Assert.Equal(2, task.GetThreadCount());
+			Assert.Throws<ApplicationException>(() => task.GetBatchSize());
 		}
 	}
 }
