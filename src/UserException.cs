@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.BatchManager;
 using Welririx.Core.Data;
 using Welririx.Core.AccessControl;
 using Welririx.Billing;

@@ -103,6 +103,29 @@ namespace Welririx.Core
 			return DateTime.Today;
 		}
 
+		/// <summary>
+		/// Calls the method that the handler's row names (METHODNAME of the class MONIKER, on a new
+		/// instance unless the method is static) with the arguments in order, and puts its return
+		/// value into answer.
+		/// </summary>
+		public static Result InvokeSpecificEvent<T>(IEventHandler handler, ref T answer, params object[] args)
+		{
+			EventHandler row = handler as EventHandler;
+			try
+			{
+				Type type = row == null || string.IsNullOrEmpty(row.Moniker) ? null : FindType(row.Moniker);
+				MethodInfo method = type == null ? null : type.GetMethod(row.MethodName ?? "", BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+				if (method == null)
+					return new Result(handler, -1, ResultSeverity.Error, "Event handler " + (handler == null ? 0 : handler.HandlerKey) + " names no method that can be called");
+				answer = (T)method.Invoke(method.IsStatic ? null : Activator.CreateInstance(type), args);
+				return Result.Success;
+			}
+			catch (Exception e)
+			{
+				return new Result(handler, -1, ResultSeverity.Error, e.InnerException ?? e);
+			}
+		}
+
 		/// <summary>The localised strings of the configuration.</summary>
 		public static class Strings
 		{

@@ -57,6 +57,13 @@ namespace Welririx.Core.Data
 		{
 			return Columns.FirstOrDefault(c => string.Equals(c.CommonID, commonId, StringComparison.OrdinalIgnoreCase));
 		}
+
+		/// <summary>Adds a column of the data type (V, T, I or L) and returns the table, so that calls chain.</summary>
+		public SchemaTable AddColumn(string name, string commonId, string dataType)
+		{
+			Columns.Add(name, new SchemaColumn { Name = name, CommonID = commonId, DataType = dataType, ParentObject = this });
+			return this;
+		}
 	}
 
 	/// <summary>
