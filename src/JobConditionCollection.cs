@@ -277,17 +277,17 @@ namespace Welririx.Core.BatchProcessing
             {
                 if (IsPrimitive(infoType))
                 {
-                    if (!infoType.IsEnum)
+                    // A nullable member takes the value of its underlying type.
+                    Type valueType = Nullable.GetUnderlyingType(infoType) ?? infoType;
+                    if (!valueType.IsEnum)
                     {
-                        // Convert.ChangeType does not accept Nullable<> target types, so for a
-                        // nullable member this conversion can throw.
-                        val = Convert.ChangeType(value, infoType);
+                        val = Convert.ChangeType(value, valueType);
                     }
                     else
                     {
                          // Enum.Parse accepts the enum name that Convert.ChangeType produced when
                          // the value was saved.
-                         val = Enum.Parse(infoType, value);
+                         val = Enum.Parse(valueType, value);
                     }
                 }
                 else
