@@ -100,11 +100,6 @@ namespace Welririx.Core.BatchProcessing.Tests
 			return loaded;
 		}
 
-		private static int[] Keys(JobCollection jobs)
-		{
-			return jobs.Cast<IJob>().Select(j => j.JobKey).ToArray();
-		}
-
 		private static int Jobs(string where = "TRUE")
 		{
 			return Count("SELECT COUNT(*) FROM core_batchprocessing.Job WHERE JOBKEY > 1 AND " + where);
@@ -113,6 +108,11 @@ namespace Welririx.Core.BatchProcessing.Tests
 		private static int Conditions(int job)
 		{
 			return Count("SELECT COUNT(*) FROM core_batchprocessing.JobCondition WHERE JOB = " + job);
+		}
+
+		private static int Stored(string name, string value)
+		{
+			return Count("SELECT COUNT(*) FROM core_batchprocessing.JobCondition WHERE PROPERTYNAME = '" + name + "' AND VALUE = '" + value + "'");
 		}
 
 		[Fact]
@@ -130,7 +130,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			loaded.Conditions.SetCondition(new BillCondition { Cycle = 4, Owner = owner.TaskKey });
 			Assert.True(loaded.IsDirty());
 			Assert.True(loaded.Update().IsSuccess);
-			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.JobCondition WHERE PROPERTYNAME = 'Cycle' AND VALUE = '4'"));
+			Assert.Equal(1, Stored("Cycle", "4"));
 		}
 
 		[Fact]
@@ -162,7 +162,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 		}
 
 		[Fact]
-		public void ConditionErrors()
+		public void ConditionNamesAreCheckedAndMatchedWithoutCase()
 		{
 			JobConditionCollection conditions = new JobConditionCollection();
 			Assert.Throws<ArgumentNullException>(() => conditions.AddOrUpdate("", 1, null, null));
@@ -194,7 +194,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Result failed = job.Update();
 			Assert.True(failed.HasFailed);
 			Assert.Equal(7, failed[0].Code);
-			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.JobCondition WHERE PROPERTYNAME = 'Cycle' AND VALUE = '2'"));
+			Assert.Equal(1, Stored("Cycle", "2"));
 
 			Job bad = (Job)ServerApplication.NewComponent<IJob>();
 			bad.Moniker = Checked;
@@ -240,6 +240,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			int last = NewJob("last", Day, order: 4, invoked: Day.AddHours(9), reinvoke: true).JobKey;
 			int once = NewJob("once", Day, invoked: Day.AddHours(10)).JobKey;
 			NewJob("expired", Day, invoked: Day.AddHours(11), expired: true, reinvoke: true);
+			NewJob("undated", Day, invoked: DateTime.MinValue);
 
 			Assert.Equal(new[] { early, late }, Effective(new TaskOptions()));
 			Assert.Equal(new[] { late }, Effective(new TaskOptions { JobName = "late" }));
@@ -251,7 +252,6 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Assert.Equal(new[] { last, first }, Effective(new TaskOptions { ReInvoke = true, ProcessAllJobs = true }));
 			again.ProcessAllJobs = true;
 			Assert.Equal(new[] { first }, Effective(again));
-			Assert.Equal(new[] { early, late }, Effective(new TaskOptions { Reset = false, ReInvoke = false }));
 		}
 
 		[Fact]
@@ -270,6 +270,133 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Assert.Throws<ArgumentNullException>(() => jobs.LoadEffectiveJobs(Day, null, new TaskOptions()));
 			Assert.Throws<ArgumentNullException>(() => jobs.LoadEffectiveJobs(Day, "", new TaskOptions()));
 			Assert.Throws<ArgumentNullException>(() => jobs.LoadEffectiveJobs(Day, Plain, null));
+		}
+
+		[Fact]
+		public void CalendarTaskWorksOnItsCurrentJob()
+		{
+			Task task = NewCalendarTask();
+			Server server = (Server)TaskTests.NewSchedule(task).Server;
+			server.CommonDate = Day;
+			server.Update().Assert();
+			Job job = NewJob("bill", Day.AddHours(3), Checked, run: "R1");
+
+			TaskOptions options = new TaskOptions();
+			Task loaded = new Task();
+			loaded.Load(task.TaskKey, options).Assert();
+			Assert.Equal(Day, loaded.CommonDate);
+			Assert.Equal(job.JobKey, loaded.CurrentJob.JobKey);
+			Assert.Equal(new[] { job.JobKey }, options.JobsInvoked);
+			Assert.Equal("R1", loaded.RunNumber);
+			loaded.Description = "first";
+			loaded.CanReinvoke = true;
+			loaded.CanReinvoke = null;
+			Assert.True(loaded.Update().IsSuccess);
+			Assert.Equal(1, Jobs("DESCRIPTION = 'first' AND CANREINVOKE = 'Y'"));
+
+			Assert.True(loaded.ScheduleToRun(Day.AddDays(2), "R1", null).IsSuccess);
+			Assert.Equal(1, Jobs("SCHEDULEDDATE = '2026-03-07' AND WASINVOKED = 'N'"));
+		}
+
+		[Fact]
+		public void TaskConditionOverridesAreNotStored()
+		{
+			Task task = NewCalendarTask();
+			NewJob("bill", Day, Checked, condition: new BillCondition { Cycle = 2, Limit = 5 });
+			TaskOptions options = new TaskOptions();
+			options.Parameters["Cycle"] = "9";
+			Task loaded = Load(task, options);
+
+			BillCondition condition = loaded.GetCondition<BillCondition>();
+			Assert.Equal(9, condition.Cycle);
+			Assert.True(loaded.IsConditionOverridden<BillCondition>(c => c.Cycle));
+			Assert.False(loaded.IsConditionOverridden<BillCondition>(c => c.Limit));
+			condition.Limit = 6;
+			loaded.SetCondition(condition);
+			Assert.True(loaded.Update().IsSuccess);
+			Assert.Equal(1, Stored("Cycle", "2"));
+			Assert.Equal(1, Stored("Limit", "6"));
+		}
+
+		[Fact]
+		public void TaskWithoutJobKeepsItsConditionAsXml()
+		{
+			Task task = TaskTests.NewTask("plain", Plain);
+			task.SetCondition(new BillCondition { Cycle = 4, Range = new Window { To = 3 } });
+			Assert.True(task.Update().IsSuccess);
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.TASK WHERE CONDITION LIKE '%<Cycle>4</Cycle>%'"));
+
+			TaskOptions options = new TaskOptions();
+			options.Parameters["Limit"] = "8";
+			BillCondition condition = Load(task, options).GetCondition<BillCondition>();
+			Assert.Equal(3, condition.Range.To);
+			Assert.Equal(8, condition.Limit);
+		}
+
+		[Fact]
+		public void TaskIsValidOnlyWithAJob()
+		{
+			Task task = NewCalendarTask();
+			Result result;
+			Task loaded = Load(task);
+			Assert.False(loaded.IsValid(out result));
+			Assert.Equal(9765100L, result[0].Code);
+			Assert.Equal(ResultSeverity.Warning, result[0].Severity);
+			Assert.Contains("for the date " + Day, result.Description);
+			Assert.False(Load(task, new TaskOptions { RunNumber = "R9" }).IsValid(out result));
+			Assert.Contains("RunNumber 'R9'", result.Description);
+
+			bool hasJobs;
+			ITask found;
+			Assert.True(loaded.HasJobsToProcess(null, out hasJobs, out found).IsSuccess);
+			Assert.False(hasJobs);
+			NewJob("bill", Day, Checked);
+			loaded.HasJobsToProcess(new TaskOptions(), out hasJobs, out found).Assert();
+			Assert.True(hasJobs);
+			Assert.Equal(task.TaskKey, found.TaskKey);
+			loaded.HasJobsToProcess(new TaskOptions { Reset = true }, out hasJobs);
+			Assert.False(hasJobs);
+			Assert.True(Load(task).IsValid(out result));
+		}
+
+		[Fact]
+		public void ResetMakesAFollowUpJobInOneTransaction()
+		{
+			Task task = NewCalendarTask();
+			Job job = NewJob("bill", Day, Checked, order: 3, invoked: Day.AddHours(1), condition: new BillCondition { Cycle = 3 });
+			Result result;
+			Assert.False(Load(task, new TaskOptions { Reset = true }).IsValid(out result));
+			Assert.True(result.IsSuccess);
+			Assert.Equal(1, CheckedProcess.Resets);
+			Assert.Equal(1, Jobs("WASINVOKED = 'Y' AND ISEXPIRED = 'Y' AND JOBKEY = " + job.JobKey));
+			int follow = Count("SELECT JOBKEY FROM core_batchprocessing.Job WHERE WASINVOKED = 'N' AND RUNORDER = 3 AND PARENTJOBKEY = " + job.JobKey);
+			Assert.Equal(7, Conditions(follow));
+
+			Job next = new Job { JobKey = follow };
+			next.WasInvoked = true;
+			next.InvocationDate = Day.AddHours(2);
+			next.Update().Assert();
+			Assert.True(next.Reset().IsSuccess);
+			Assert.Equal(2, CheckedProcess.Resets);
+			Assert.Equal(2, Jobs("PARENTJOBKEY = " + job.JobKey));
+
+			CheckedProcess.FailReset = true;
+			Job other = NewJob("other", Day, Checked, invoked: Day.AddHours(3), condition: new BillCondition());
+			other.LoadByKey().Assert();
+			Assert.True(other.Reset().HasFailed);
+			Assert.Equal(3, CheckedProcess.Resets);
+			Assert.Equal(4, Jobs());
+			Assert.Equal(2, Jobs("ISEXPIRED = 'Y'"));
+			Assert.Throws<ApplicationException>(() => new Job { JobKey = other.JobKey }.Reset());
+		}
+
+		[Fact]
+		public void TaskResetNeedsACalendarTaskWithABatchProcess()
+		{
+			Job job = NewJob("bill", Day);
+			Assert.Throws<FieldAccessException>(() => TaskTests.NewTask("plain", Plain).Reset(job));
+			Assert.True(NewCalendarTask(Plain).Reset(job).IsSuccess);
+			Assert.True(NewCalendarTask("System.Object").Reset(job).HasFailed);
 		}
 	}
 }
