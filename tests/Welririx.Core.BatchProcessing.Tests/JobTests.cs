@@ -222,10 +222,10 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Assert.Equal(1, Jobs());
 		}
 
-		private static int[] Effective(TaskOptions options, string moniker = Plain)
+		private static int[] Effective(TaskOptions options)
 		{
 			JobCollection jobs = new JobCollection();
-			jobs.LoadEffectiveJobs(Day.AddHours(14), moniker, options).Assert();
+			jobs.LoadEffectiveJobs(Day.AddHours(14), Plain, options).Assert();
 			return jobs.Cast<IJob>().Select(j => j.JobKey).ToArray();
 		}
 
