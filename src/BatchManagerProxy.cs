@@ -253,7 +253,7 @@ namespace Welririx.Core.BatchProcessing
 							status = (BatchTaskStatus)Enum.Parse(typeof(BatchTaskStatus), btp.Status);
 						}
 					}
-					catch (SocketException)
+					catch (Exception ex) when (ex is SocketException || ex is RemotingException)
 					{
 					}
 				}
@@ -368,11 +368,11 @@ namespace Welririx.Core.BatchProcessing
 				{
 					try
 					{
-						// Only a SocketException is turned into an access error here; other
+						// Only a SocketException (RemotingException on Mono) is turned into an access error here; other
 						// exceptions from the callback propagate unchanged.
 						enqueue(batchmanager);
 					}
-					catch (SocketException ex)
+					catch (Exception ex) when (ex is SocketException || ex is RemotingException)
 					{
 						Result result = new Result("BatchManager", -1, ResultSeverity.Error,
 												   String.Format(
@@ -472,7 +472,7 @@ namespace Welririx.Core.BatchProcessing
 							throw new ResultException(result);
 						}
 					}
-					catch (SocketException ex)
+					catch (Exception ex) when (ex is SocketException || ex is RemotingException)
 					{
 						Result result = new Result("BatchManager", -1, ResultSeverity.Error,
 												String.Format(
@@ -512,7 +512,7 @@ namespace Welririx.Core.BatchProcessing
 						IList<IBatchTaskProxy> taskProxies = batchmanager.GetWorkerPoolTasks();
 						return taskProxies;
 					}
-					catch (SocketException ex)
+					catch (Exception ex) when (ex is SocketException || ex is RemotingException)
 					{
 						Result result = new Result("BatchManager", -1, ResultSeverity.Error,
 												String.Format(

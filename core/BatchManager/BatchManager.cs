@@ -5,7 +5,6 @@ using System.Runtime.Remoting;
 using System.Threading;
 using Welririx.Core.BatchManager.BatchTasks;
 using Welririx.Core.BatchProcessing;
-using Welririx.Core.ConfigurationNew.Derived.BatchManager;
 using Welririx.Core.Data;
 using Welririx.Core.Remoting;
 using Welririx.Core.Security;
@@ -24,6 +23,8 @@ namespace Welririx.Core.BatchManager
 		private readonly BatchManagerConfiguration _configuration;
 		private readonly List<IBatchTask> _queued = new List<IBatchTask>();
 		private readonly Dictionary<IBatchTask, Thread> _running = new Dictionary<IBatchTask, Thread>();
+		/// <summary>The last finished run of each task key, so its status can be read after the run.</summary>
+		private readonly Dictionary<int, IBatchTask> _finished = new Dictionary<int, IBatchTask>();
 		private readonly int _workers;
 		private ChannelLocation _channel;
 		private ObjRef _published;
@@ -32,10 +33,9 @@ namespace Welririx.Core.BatchManager
 		public BatchManager(BatchManagerConfiguration configuration)
 		{
 			_configuration = configuration;
-			BatchManagerConfig section = (BatchManagerConfig)ServerApplication.ConfigContext.GetConfig("BATCHMANAGER");
-			_workers = Math.Max(1, section.ServerSettings.WorkersPerProcessorForGeneration * Environment.ProcessorCount);
+			_workers = configuration.Workers;
 			if (configuration.EnableRemoting)
-				_channel = new ChannelLocation(ChannelLocation.Scheme.Tcp, section.ServerSettings.Port);
+				_channel = new ChannelLocation(ChannelLocation.Scheme.Tcp, configuration.Port);
 		}
 
 		public void Start()
@@ -100,7 +100,11 @@ namespace Welririx.Core.BatchManager
 		public IBatchTaskProxy GetTaskById(int taskKey)
 		{
 			lock (_queued)
-				return _queued.Concat(_running.Keys).FirstOrDefault(t => t.TaskKey == taskKey);
+			{
+				IBatchTask finished;
+				_finished.TryGetValue(taskKey, out finished);
+				return _queued.Concat(_running.Keys).FirstOrDefault(t => t.TaskKey == taskKey) ?? finished;
+			}
 		}
 
 		public bool HaltTaskById(int taskKey)
@@ -112,6 +116,7 @@ namespace Welririx.Core.BatchManager
 				{
 					_queued.Remove(task);
 					task.TaskStatus = BatchTaskStatus.Halted;
+					_finished[taskKey] = task;
 					return true;
 				}
 				task = _running.Keys.FirstOrDefault(t => t.TaskKey == taskKey);
@@ -134,8 +139,9 @@ namespace Welririx.Core.BatchManager
 			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
 			lock (_queued)
 			{
-				while ((_queued.Count > 0 || _running.Count > 0) && DateTime.Now < end)
-					Monitor.Wait(_queued, end - DateTime.Now);
+				TimeSpan left;
+				while ((_queued.Count > 0 || _running.Count > 0) && (left = end - DateTime.Now) > TimeSpan.Zero)
+					Monitor.Wait(_queued, left);
 			}
 		}
 
@@ -173,6 +179,7 @@ namespace Welririx.Core.BatchManager
 				lock (_queued)
 				{
 					_running.Remove(task);
+					_finished[task.TaskKey] = task;
 					Dispatch();
 				}
 			}

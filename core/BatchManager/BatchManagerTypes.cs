@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Welririx.Core.BatchManager.BatchTasks;
+using Welririx.Core.ConfigurationNew.Derived.BatchManager;
 
 namespace Welririx.Core.BatchManager
 {
@@ -58,7 +59,7 @@ namespace Welririx.Core.BatchManager
 		/// <summary>Enqueues a schedule's task; args are {scheduleKey, userKey[, runNumber]}.</summary>
 		void EnqueueTask(int taskKey, TaskType type, object[] args);
 		void EnqueueTask(IBatchTask task);
-		/// <summary>The queued or running task of the key; null when there is none.</summary>
+		/// <summary>The queued or running task of the key, else its last run; null when there is none.</summary>
 		IBatchTaskProxy GetTaskById(int taskKey);
 		/// <summary>Halts the queued or running task of the key; false when there is none.</summary>
 		bool HaltTaskById(int taskKey);
@@ -68,8 +69,8 @@ namespace Welririx.Core.BatchManager
 	}
 
 	/// <summary>
-	/// How a batch manager runs: its configuration folder, and whether it publishes itself over
-	/// .NET Remoting on the port of the BATCHMANAGER section.
+	/// How a batch manager runs: its configuration folder, whether it publishes itself over .NET
+	/// Remoting, and the port and worker count, both read from the BATCHMANAGER section.
 	/// </summary>
 	public class BatchManagerConfiguration
 	{
@@ -77,10 +78,19 @@ namespace Welririx.Core.BatchManager
 		{
 			Path = path;
 			EnableRemoting = true;
+			BatchManagerConfig section = (BatchManagerConfig)ServerApplication.ConfigContext.GetConfig("BATCHMANAGER");
+			Port = section.ServerSettings.Port;
+			Workers = Math.Max(1, section.ServerSettings.WorkersPerProcessorForGeneration * Environment.ProcessorCount);
 		}
 
 		public string Path { get; private set; }
 
 		public bool EnableRemoting { get; set; }
+
+		/// <summary>The TCP port the batch manager is published on.</summary>
+		public int Port { get; set; }
+
+		/// <summary>How many tasks run at a time.</summary>
+		public int Workers { get; set; }
 	}
 }

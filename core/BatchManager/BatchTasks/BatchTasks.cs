@@ -109,11 +109,25 @@ namespace Welririx.Core.BatchManager.BatchTasks
 			}
 			if (TaskStatus == BatchTaskStatus.Halted)
 				return;
-			TaskStatus = result.HasFailed ? BatchTaskStatus.Failed : BatchTaskStatus.Completed;
-			_schedule.AddLogEntry(Status, result.Description).Assert();
-			_schedule.LastInvocationDate = DateTime.Now;
-			_schedule.LastInvocationStatus = result.HasFailed ? BatchTaskLastInvocationStatus.Error : BatchTaskLastInvocationStatus.Success;
-			_schedule.Update().Assert();
+			// The run is recorded before the status tells it is over, so a client that sees the end
+			// also finds the record.
+			BatchTaskStatus status = result.HasFailed ? BatchTaskStatus.Failed : BatchTaskStatus.Completed;
+			try
+			{
+				_schedule.AddLogEntry(status.ToString(), result.Description).Assert();
+				_schedule.LastInvocationDate = DateTime.Now;
+				_schedule.LastInvocationStatus = result.HasFailed ? BatchTaskLastInvocationStatus.Error : BatchTaskLastInvocationStatus.Success;
+				_schedule.Update().Assert();
+			}
+			catch
+			{
+				status = BatchTaskStatus.Failed;
+				throw;
+			}
+			finally
+			{
+				TaskStatus = status;
+			}
 		}
 
 		/// <summary>Loads the task with the options, checks it may run, and runs its batch process.</summary>
