@@ -77,6 +77,8 @@ namespace Welririx.Core.BatchManager
 
 		public void EnqueueTask(int taskKey, TaskType type, object[] args)
 		{
+			// args[1] is the enqueuing user's key; the task runs as the user of this application,
+			// the one user its configuration knows.
 			Schedule schedule = new Schedule { ScheduleKey = (int)args[0] };
 			Task task = new Task { TaskKey = taskKey };
 			WelririxBatchTask batchTask = new WelririxBatchTask(schedule, task, UserSecurityService.CurrentUser);

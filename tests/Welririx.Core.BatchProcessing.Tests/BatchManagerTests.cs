@@ -129,7 +129,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 				Assert.Equal(BatchTaskStatus.Running, BatchManagerProxy.GetRunningScheduleStatus(first));
 				Assert.Equal(BatchTaskStatus.Queued, BatchManagerProxy.GetRunningScheduleStatus(second));
 				Assert.Equal(new[] { "Queued", "Running" }, BatchManagerProxy.GetBatchTasks(first.Server).Select(t => t.Status));
-				Assert.Equal("Running", ((IBatchTaskProxy)first.GetBatchManagerTaskSchedule()).Status);
+				Assert.Equal("Running", first.GetBatchManagerTaskSchedule().Status);
 
 				GatedProcess.Gate.Set();
 				WaitFor(() => BatchManagerProxy.GetRunningScheduleStatus(second) == BatchTaskStatus.Completed);
