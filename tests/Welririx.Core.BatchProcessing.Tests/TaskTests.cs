@@ -205,6 +205,21 @@ namespace Welririx.Core.BatchProcessing.Tests
 		}
 
 		[Fact]
+		public void LogEntryIsUpdatedAndDeletedAndColumnsTakeOnlyTheirType()
+		{
+			Schedule schedule = NewSchedule(NewTask("nightly"));
+			TaskLog log = new TaskLog();
+			log.Add(schedule.ScheduleKey, "Running", "start").Assert();
+			log.Note = "changed";
+			Assert.True(log.Update().IsSuccess);
+			Assert.Equal(28011L, log.SetDataValue("NOTE", 5)[0].Code);
+			Assert.Equal("changed", log.GetDataValue("NOTE"));
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.TASKLOG WHERE NOTE = 'changed'"));
+			Assert.True(log.Delete().IsSuccess);
+			Assert.Equal(0, Count("SELECT COUNT(*) FROM core_batchprocessing.TASKLOG WHERE TASKLOGKEY > 1"));
+		}
+
+		[Fact]
 		public void ActiveTaskByNameAmongSeveral()
 		{
 			Task first = NewTask("nightly");
