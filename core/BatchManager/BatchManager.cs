@@ -20,7 +20,6 @@ namespace Welririx.Core.BatchManager
 	{
 		public const string ObjectUri = "BatchManager";
 
-		private readonly BatchManagerConfiguration _configuration;
 		private readonly List<IBatchTask> _queued = new List<IBatchTask>();
 		private readonly Dictionary<IBatchTask, Thread> _running = new Dictionary<IBatchTask, Thread>();
 		/// <summary>The last finished run of each task key, so its status can be read after the run.</summary>
@@ -32,7 +31,6 @@ namespace Welririx.Core.BatchManager
 
 		public BatchManager(BatchManagerConfiguration configuration)
 		{
-			_configuration = configuration;
 			_workers = configuration.Workers;
 			if (configuration.EnableRemoting)
 				_channel = new ChannelLocation(ChannelLocation.Scheme.Tcp, configuration.Port);
