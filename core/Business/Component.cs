@@ -224,10 +224,12 @@ namespace Welririx.Core.Business
 		}
 
 		/// <summary>
-		/// Called when the key changed: the component now names a stored row, so it is no longer new.
+		/// Called when the key changed: the component now names a stored row, so it is no longer new,
+		/// and the children cached for the former key are dropped.
 		/// </summary>
 		protected void NotifyParent()
 		{
+			_children.Clear();
 			if (ComponentStatus == ComponentProcessStatus.Added)
 				ComponentStatus = ComponentProcessStatus.None;
 		}
@@ -301,7 +303,6 @@ namespace Welririx.Core.Business
 			foreach (SchemaColumn column in Schema.Columns)
 				Data.Fill(column.Name, row[column.Name]);
 			Data.ClearDirty();
-			_children.Clear();
 			IsLoaded = true;
 			ComponentStatus = ComponentProcessStatus.None;
 		}

@@ -54,7 +54,7 @@ namespace Welririx.Core.Business
 		{
 			SqlBuilder sql = new SqlBuilder(Schema);
 			List<string> terms = new List<string>();
-			foreach (string column in KeyColumns.Select(k => k.Column).Concat(ParentLinkages.Select(l => l.Column)).Concat(IDColumns.Select(k => k.Column)).Distinct())
+			foreach (string column in FilterColumns)
 			{
 				if (!Data.IsAssigned(column))
 					continue;
@@ -67,6 +67,11 @@ namespace Welririx.Core.Business
 				terms.Add(SqlBuilder.Alias + "." + column + " = " + sql.Parameter(Schema.Columns[column], Data.GetValue(column)));
 			}
 			return LoadFrom(sql, string.Join(" AND ", terms), _orderBy);
+		}
+
+		private IEnumerable<string> FilterColumns
+		{
+			get { return KeyColumns.Select(k => k.Column).Concat(ParentLinkages.Select(l => l.Column)).Concat(IDColumns.Select(k => k.Column)).Distinct(); }
 		}
 
 		public override Result Load(DBOperativeCollection where)
@@ -140,9 +145,14 @@ namespace Welririx.Core.Business
 				item.SetDataValue(column, key);
 		}
 
-		/// <summary>Creates an item, adds it to the collection and returns it.</summary>
+		/// <summary>
+		/// Creates an item, adds it to the collection and returns it. A collection with no filter set
+		/// loads nothing: it holds just the items made here.
+		/// </summary>
 		public IComponent NewChild()
 		{
+			if (!FilterColumns.Any(Data.IsAssigned))
+				IsLoaded = true;
 			EnsureLoaded();
 			IComponent item = NewItem();
 			_items.Add(item);

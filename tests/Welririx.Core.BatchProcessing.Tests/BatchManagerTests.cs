@@ -30,7 +30,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 	{
 		public Result Run(ITask task)
 		{
-			throw new InvalidOperationException("process broke");
+			throw new InvalidOperationException("process broke" + new string('.', 2000));
 		}
 	}
 
@@ -212,7 +212,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			}
 			Assert.Equal("System.Object is not a IBatchProcess", Note(first));
 			Assert.Contains("process broke", Note(second));
-			Assert.Equal(2, Count("SELECT COUNT(*) FROM core_batchprocessing.SCHEDULE WHERE LASTINVOCATIONSTATUS = 2"));
+			Assert.Equal(2, Count("SELECT COUNT(*) FROM core_batchprocessing.SCHEDULE WHERE LASTINVOCATIONSTATUS = 2 AND LASTINVOCATIONDATE IS NOT NULL"));
 			Assert.Equal(2, Count("SELECT COUNT(*) FROM core_batchprocessing.TASKLOG WHERE STATUS = 'Failed'"));
 		}
 

@@ -134,6 +134,19 @@ namespace Welririx.Core.BatchProcessing.Tests
 		}
 
 		[Fact]
+		public void JobAddressedByKeyKeepsTheConditionsSetOnItWhenItLoads()
+		{
+			BillCondition condition = new BillCondition { Cycle = 3 };
+			Job job = new Job { JobKey = NewJob("bill", Day, condition: condition).JobKey };
+			condition.Cycle = 42;
+			job.Conditions.SetCondition(condition);
+			Assert.Equal("bill", job.JobName);
+			Assert.True(job.IsDirty());
+			Assert.True(job.Update().IsSuccess);
+			Assert.Equal(1, Stored("Cycle", "42"));
+		}
+
+		[Fact]
 		public void ConditionMembersOfEveryKindReadBack()
 		{
 			Task owner = TaskTests.NewTask("owner");

@@ -142,7 +142,8 @@ namespace Welririx.Core.BatchProcessing.Tests
 		public void AddingASetOfBatchProcessExceptionsIsAllOrNothing()
 		{
 			UserExceptionCode code = Code("NOZIP", PT.Billing);
-			BatchProcessExceptionCollection set = (BatchProcessExceptionCollection)code.UserExceptionCodes;
+			Bpe(code, 60, 2);
+			BatchProcessExceptionCollection set = (BatchProcessExceptionCollection)ServerApplication.NewComponent<IBatchProcessExceptionCollection>();
 			BatchProcessException first = (BatchProcessException)set.NewChild();
 			first.UserExceptionCode = code;
 			first.Process = 60;
@@ -150,11 +151,11 @@ namespace Welririx.Core.BatchProcessing.Tests
 			second.Process = 60;
 
 			Assert.Contains(7060002L, Errors(set.AddBatchProcessExceptions()));
-			Assert.Equal(0, Count("SELECT COUNT(*) FROM core_batchprocessing.BATCHPROCESSEXCEPTION WHERE PROCESSKEY = 60"));
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.BATCHPROCESSEXCEPTION WHERE PROCESSKEY = 60"));
 
 			second.UserExceptionCode = code;
 			Assert.True(set.AddBatchProcessExceptions().IsSuccess);
-			Assert.Equal(2, Count("SELECT COUNT(*) FROM core_batchprocessing.BATCHPROCESSEXCEPTION WHERE PROCESSKEY = 60"));
+			Assert.Equal(3, Count("SELECT COUNT(*) FROM core_batchprocessing.BATCHPROCESSEXCEPTION WHERE PROCESSKEY = 60"));
 		}
 
 		[Fact]

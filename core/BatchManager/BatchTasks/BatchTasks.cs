@@ -114,7 +114,7 @@ namespace Welririx.Core.BatchManager.BatchTasks
 			BatchTaskStatus status = result.HasFailed ? BatchTaskStatus.Failed : BatchTaskStatus.Completed;
 			try
 			{
-				_schedule.AddLogEntry(status.ToString(), result.Description).Assert();
+				((TaskLog)ServerApplication.NewComponent<ITaskLog>(_user)).Add(_schedule.ScheduleKey, status.ToString(), result.Description).Assert();
 				_schedule.LastInvocationDate = DateTime.Now;
 				_schedule.LastInvocationStatus = result.HasFailed ? BatchTaskLastInvocationStatus.Error : BatchTaskLastInvocationStatus.Success;
 				_schedule.Update().Assert();
