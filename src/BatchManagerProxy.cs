@@ -255,6 +255,11 @@ namespace Welririx.Core.BatchProcessing
 					}
 					catch (Exception ex) when (ex is SocketException || ex is RemotingException)
 					{
+						Result result = new Result("BatchManager", -1, ResultSeverity.Error,
+												String.Format(
+													"Unable to access BatchManager on server {0}.  Ensure BatchManager is running and is on port {1}",
+													schedule.Server.Path, schedule.Server.Port.ToString()), ex);
+						throw new ResultException(result);
 					}
 				}
 				else

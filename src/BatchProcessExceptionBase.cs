@@ -255,7 +255,7 @@ namespace Welririx.Core.BatchProcessing
 
           if (UserExceptionCode != null)
             resChild = UserExceptionCode.CheckRequiredIDs();
-          if(UserExceptionCode.IsNullRec || IsNull("USEREXCEPTIONCODEKEY") || !resChild.IsSuccess)
+          if(UserExceptionCode == null || UserExceptionCode.IsNullRec || IsNull("USEREXCEPTIONCODEKEY") || !resChild.IsSuccess)
           {
             res = res.Add(resChild);  // Check to see if record has any child with ID values set
             res = res.Add( new Result( 7060002, ResultSeverity.Error,LoadLocalString("Component_ErrorRequired",new string[] {"UserExceptionCode","BatchProcessException"}) ) );

@@ -354,14 +354,13 @@ namespace Welririx.Core.BatchProcessing
                     }
                     else
                     {
-                        returnResult += returnResult.Add(RollBackTransaction(DeleteSavePoint));
+                        returnResult += RollBackTransaction(DeleteSavePoint);
                     }
                 }
                 catch (Exception exception)
                 {
-                    returnResult += returnResult.Add(RollBackTransaction(DeleteSavePoint));
-                    returnResult += returnResult.Add(
-                        new Result (2033L, ResultSeverity.Error, exception));
+                    returnResult += RollBackTransaction(DeleteSavePoint);
+                    returnResult += new Result (2033L, ResultSeverity.Error, exception);
                 }
             }
 

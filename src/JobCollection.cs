@@ -44,7 +44,7 @@ namespace Welririx.Core.BatchProcessing
             }
 
             // Only the date part is used, so for 5 March at 14:30 the range runs from 5 March
-            // 00:00 to 6 March 00:00 inclusive.
+            // 00:00 up to, but not including, 6 March 00:00.
             DateTime thisDate = date.Date; //we don't want the time
 
             DBOperativeCollection jobWhere = new DBOperativeCollection();
@@ -80,7 +80,7 @@ namespace Welririx.Core.BatchProcessing
                 }
 
                 jobWhere.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Job.ScheduledDate", ComparisonOperator.GreaterThanOrEqualTo, thisDate));
-                jobWhere.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Job.ScheduledDate", ComparisonOperator.LessThanOrEqualTo, thisDate.AddDays(1)));
+                jobWhere.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Job.ScheduledDate", ComparisonOperator.LessThan, thisDate.AddDays(1)));
             }
             else
             {

@@ -761,7 +761,7 @@ namespace Welririx.Core.BatchProcessing {
             m_JobConditionBaseData.MODDTTM = Welririx.Core.Business.NullDefault.DateTimeDefault;
             m_JobConditionBaseData.PROPERTYNAME = " ";
             m_JobConditionBaseData.READABLEVALUE = " ";
-            m_JobConditionBaseData.VALUE = "''";
+            m_JobConditionBaseData.VALUE = string.Empty;
             m_JobConditionBaseData.VALUEMONIKER = " ";
             base.SetDefaultValues();
         }

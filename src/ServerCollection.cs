@@ -43,12 +43,6 @@ namespace Welririx.Core.BatchProcessing
 				// A server marked for deletion has a non-empty State and is never returned.
 				if (string.IsNullOrEmpty(server.State)) //Only active servers
 				{
-					// The first active server is kept as a fallback, so null is returned only when
-					// no active server exists at all.
-					if (defaultServer == null)
-					{
-						defaultServer = server;
-					}
 					if (server.IsDefault)
 					{
 						defaultServer = server;

@@ -628,8 +628,9 @@ ORDER BY [level] DESC";
 
         public T GetCondition<T>() where T : new()
         {
-            // An empty run number is passed, not null, because the overload below rejects null.
-            return this.GetCondition<T>(string.Empty);
+            // The run number the options already hold is passed on, or an empty one, because the
+            // overload below rejects null.
+            return this.GetCondition<T>(_options.RunNumber ?? string.Empty);
         }
 
         public T GetCondition<T>(object runNumber) where T : new()
@@ -689,7 +690,7 @@ ORDER BY [level] DESC";
 
         public void SetCondition<T>(T condition) where T : new()
         {
-            this.SetCondition(condition, string.Empty);
+            this.SetCondition(condition, _options.RunNumber ?? string.Empty);
         }
 
         public void SetCondition<T>(T condition, object runNumber) where T : new()

@@ -289,7 +289,7 @@ namespace Welririx.Core.BatchProcessing
 			oResult = base.CheckAllRequired();
 			if(Schedule != null)
 				required = Schedule.CheckRequiredIDs(); 
-			if(Schedule.IsNullRec || IsNull("SCHEDULEKEY") || !required.IsSuccess)
+			if(Schedule == null || Schedule.IsNullRec || IsNull("SCHEDULEKEY") || !required.IsSuccess)
 			{
 				oResult = oResult.Add(required);
 				oResult = oResult.Add(new Result(4437000,ResultSeverity.ValidationError,LoadLocalString("Component_ErrorRequired",new string[]{"Schedule", "TaskLog"})));

@@ -590,9 +590,8 @@ namespace Welririx.Core.BatchProcessing
     private bool AccountInCredit( bool p_bHasCredit )
     {
       bool blnValue = false;
-      // Returns true when the bill has no credit, matching the "ACCOUNTINCREDIT" code despite the
-      // method name.
-      if(p_bHasCredit == false)
+      // Returns true when the bill has a credit balance.
+      if(p_bHasCredit == true)
       {
         blnValue = true;
       }

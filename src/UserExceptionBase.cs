@@ -267,7 +267,7 @@ namespace Welririx.Core.BatchProcessing
             if ((this.BatchProcessException != null)) {
                 nestedCheckBatchProcessException = ((Welririx.Core.Business.IComponent)(this.BatchProcessException)).CheckRequiredIDs();
             }
-            if (((Welririx.Core.Business.IComponent)(this.BatchProcessException)).IsNullRec 
+            if ((this.BatchProcessException == null) || ((Welririx.Core.Business.IComponent)(this.BatchProcessException)).IsNullRec 
                         || IsNull("BATCHPROCESSEXCEPTIONKEY") 
                         || !nestedCheckBatchProcessException.IsSuccess) {
                 sOut = sOut.Add(nestedCheckBatchProcessException);

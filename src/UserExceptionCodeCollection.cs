@@ -126,8 +126,7 @@ namespace Welririx.Core.BatchProcessing
 			// Excluding the caller's own key stops a record from matching itself when it is being
 			// edited.
 			oWhereOL.Add(new IDOperativeByCommonID("Core.BatchProcessing", "UserExceptionCode.UserExceptionCodeKey", RelOps.NotEqual, p_iUserExceptionCodeKey));
-			// The match uses LIKE, so wildcard characters in the given code widen the check.
-			oWhereOL.Add(new IDOperativeByCommonID("Core.BatchProcessing", "UserExceptionCode.Code", RelOps.Like, p_sUserExceptionCode));
+			oWhereOL.Add(new IDOperativeByCommonID("Core.BatchProcessing", "UserExceptionCode.Code", RelOps.Equal, p_sUserExceptionCode));
 			result += Load(oWhereOL);
 			// When the load fails the flag stays false, so callers must check the result before
 			// trusting it.

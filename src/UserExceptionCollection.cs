@@ -275,7 +275,7 @@ namespace Welririx.Core.BatchProcessing
 				userExceptionsSQL.Append(" ON ( UE.BATCHPROCESSEXCEPTIONKEY = BPE.BATCHPROCESSEXCEPTIONKEY ) ");
 				// The process type test sits in the ON clause rather than WHERE, so the LEFT JOIN
 				// still keeps runs whose exceptions have a different or no code; those rows group
-				// under a null PROCESSTYPE.
+				// under a null PROCESSTYPE, which the exception count leaves out.
 				userExceptionsSQL.Append(" LEFT JOIN CORE_BATCHPROCESSING.USEREXCEPTIONCODE UEC ON ( UEC.USEREXCEPTIONCODEKEY = BPE.USEREXCEPTIONCODEKEY AND UEC.PROCESSTYPE = " + processType + " ) ");
 				userExceptionsSQL.Append(" WHERE SCHEDULE.TASKSTATUS = " + 1);
 				userExceptionsSQL.Append(" AND SCHEDULE.LASTINVOCATIONSTATUS >= " + 2);
@@ -283,8 +283,7 @@ namespace Welririx.Core.BatchProcessing
 				// the latest log entry.
 				userExceptionsSQL.Append(" AND TL.ADDDTTM = (SELECT MAX(ADDDTTM) FROM CORE_BATCHPROCESSING.TASKLOG WHERE SCHEDULEKEY = TL.SCHEDULEKEY)");
 				userExceptionsSQL.Append(" GROUP BY PROCESSTYPETABLE." + processJoiningColumnName + ", UEC.PROCESSTYPE, SCHEDULE.TASKSTATUS, SCHEDULE.LastInvocationStatus ");
-				// Runs with no UserException rows are dropped. The count matches on run key only,
-				// with no process type filter.
+				// Runs with no UserException rows of this process type are dropped.
 				userExceptionsSQL.Append(" HAVING " + CreateExceptionCountQuery(processJoiningColumnName) + " > 0");
 				userExceptionsSQL.Append(" ORDER BY MAX(TL.ADDDTTM)");
 
@@ -298,9 +297,13 @@ namespace Welririx.Core.BatchProcessing
 
 		private string CreateExceptionCountQuery(string processJoiningColumnName)
 		{
-			// This is a correlated subquery that refers to the PROCESSTYPETABLE alias, so it is
-			// valid only inside the query built by BuildUserExceptionQuery.
-			return " ( SELECT COUNT(*) FROM CORE_BATCHPROCESSING.USEREXCEPTION WHERE RUNKEY = " + "PROCESSTYPETABLE." + processJoiningColumnName + "  ) ";
+			// This is a correlated subquery that refers to the PROCESSTYPETABLE and UEC aliases, so it
+			// is valid only inside the query built by BuildUserExceptionQuery. It counts the run's
+			// exceptions of the group's process type only.
+			return " ( SELECT COUNT(*) FROM CORE_BATCHPROCESSING.USEREXCEPTION CUE"
+				+ " INNER JOIN CORE_BATCHPROCESSING.BATCHPROCESSEXCEPTION CBPE ON ( CUE.BATCHPROCESSEXCEPTIONKEY = CBPE.BATCHPROCESSEXCEPTIONKEY ) "
+				+ " INNER JOIN CORE_BATCHPROCESSING.USEREXCEPTIONCODE CUEC ON ( CBPE.USEREXCEPTIONCODEKEY = CUEC.USEREXCEPTIONCODEKEY ) "
+				+ " WHERE CUE.RUNKEY = " + "PROCESSTYPETABLE." + processJoiningColumnName + " AND CUEC.PROCESSTYPE = UEC.PROCESSTYPE ) ";
 			
 		}
 
@@ -330,10 +333,14 @@ namespace Welririx.Core.BatchProcessing
 
 			StringBuilder sbDelExceptionQuery = new StringBuilder();
 			sbDelExceptionQuery.Append(" delete from Core_BatchProcessing.UserException ");
-			// Deletes every UserException with this RunKey, whatever its process type, because no
-			// ProcessType filter is applied.
+			// Deletes the UserExceptions with this RunKey whose code is of the bill run process type.
 			sbDelExceptionQuery.Append(" where RunKey = " + p_billRunKey.ToString());
-			r += DataServices.ExecSQLNonSelect(UserInfo.GetProvider(), sbDelExceptionQuery.ToString(), null);
+			sbDelExceptionQuery.Append(" and BatchProcessExceptionKey in ( select BatchProcessException.BatchProcessExceptionKey from Core_BatchProcessing.BatchProcessException BatchProcessException ");
+			sbDelExceptionQuery.Append(" inner join Core_BatchProcessing.UserExceptionCode UserExceptionCode on (UserExceptionCode.UserExceptionCodeKey = BatchProcessException.UserExceptionCodeKey) ");
+			sbDelExceptionQuery.Append(" where UserExceptionCode.ProcessType = @p1 )");
+			DBParameterCollection parameters = new DBParameterCollection();
+			parameters.Add(new DBParameter("@p1", (int)UserExceptionProcessType.BillRun, DbType.Int32));
+			r += DataServices.ExecSQLNonSelect(UserInfo.GetProvider(), sbDelExceptionQuery.ToString(), parameters);
 			return r;
 		}
 	}

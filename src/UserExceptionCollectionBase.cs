@@ -172,7 +172,7 @@ namespace Welririx.Core.BatchProcessing {
 		/// component and the underlying data store. This method provides public access
 		/// to the data store, but is restricted from mobile client code.
 		/// </summary>
-		[ClientVisibility(ClientVisibility.VisibilityLevel.MobileClientVisible)]
+		[ClientVisibility(ClientVisibility.VisibilityLevel.Restricted)]
 		public override IComponentData UnderlyingDataStore {
 			get { return (IComponentData)_userExceptionBaseData; }
 		}

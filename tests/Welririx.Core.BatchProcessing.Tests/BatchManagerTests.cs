@@ -240,7 +240,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Assert.Contains("Unable to access BatchManager on server 127.0.0.1", enqueue.Result.Description);
 			Assert.Equal(ResultSeverity.Error, Assert.Throws<ResultException>(() => BatchManagerProxy.HaltWelririxBatchTask(schedule)).Result[0].Severity);
 			Assert.Throws<ResultException>(() => BatchManagerProxy.GetBatchTasks(schedule.Server));
-			Assert.Null(BatchManagerProxy.GetRunningScheduleStatus(schedule));
+			Assert.Throws<ResultException>(() => BatchManagerProxy.GetRunningScheduleStatus(schedule));
 		}
 	}
 

@@ -246,8 +246,8 @@ namespace Welririx.Core.BatchProcessing.Tests
 		public void EffectiveJobsByDate()
 		{
 			int late = NewJob("late", Day.AddHours(10), order: 2).JobKey;
-			int early = NewJob("early", Day.AddDays(1), order: 1).JobKey;
-			NewJob("next", Day.AddDays(1).AddSeconds(1));
+			int early = NewJob("early", Day, order: 1).JobKey;
+			NewJob("next", Day.AddDays(1));
 			NewJob("other", Day, Checked);
 			int first = NewJob("first", Day, order: 5, invoked: Day.AddHours(8), reinvoke: true).JobKey;
 			int last = NewJob("last", Day, order: 4, invoked: Day.AddHours(9), reinvoke: true).JobKey;
@@ -329,6 +329,14 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Assert.True(loaded.Update().IsSuccess);
 			Assert.Equal(1, Stored("Cycle", "2"));
 			Assert.Equal(1, Stored("Limit", "6"));
+
+			// The run number of the options picks the job, though another job is on the date.
+			Job rerun = NewJob("rerun", Day.AddDays(-9), Checked, run: "R2", condition: new BillCondition { Cycle = 7 });
+			Assert.Equal(7, Load(task, new TaskOptions { RunNumber = "R2" }).GetCondition<BillCondition>().Cycle);
+			Task again = Load(task, new TaskOptions { RunNumber = "R2" });
+			again.SetCondition(new BillCondition { Cycle = 8 });
+			Assert.True(again.Update().IsSuccess);
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.JobCondition WHERE JOB = " + rerun.JobKey + " AND PROPERTYNAME = 'Cycle' AND VALUE = '8'"));
 		}
 
 		[Fact]

@@ -91,6 +91,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			ServerCollection byName = new ServerCollection();
 			Assert.True(byName.Load(criteria).IsSuccess);
 			Assert.Single(byName);
+			Assert.Null(byName.GetDefaultServer());
 		}
 
 		[Fact]

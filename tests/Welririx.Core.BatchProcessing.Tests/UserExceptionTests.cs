@@ -229,7 +229,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			string[] names = { "ZEROAMOUNT", "NOMAILTO", "NOCONSUMPTION", "ACCOUNTINCREDIT", "MINCHARGE", "NOZIP", "NOMETERREADINGS", "NOSAMPLEDATA" };
 			Dictionary<string, BatchProcessException> bpes = names.ToDictionary(n => n, n => Bpe(Code(n, PT.Billing), 10, 10 - Array.IndexOf(names, n)));
 			TestLineItem item = new TestLineItem { LineItemSetup = new LineItemSetup { LineItemSetupKey = 2 }, BillableUsage = 5 };
-			TestBill bill = new TestBill { BillKey = 2, Account = new TestAccount { AccountKey = 7 }, PrincipalLineItemsAmount = 10, HasCredit = true,
+			TestBill bill = new TestBill { BillKey = 2, Account = new TestAccount { AccountKey = 7 }, PrincipalLineItemsAmount = 10, HasCredit = false,
 				PostalCode = "1234", BillingPeriodToDate = new DateTime(2026, 1, 31), LineItems = new List<ILineItem> { item } };
 			UserException ue = new UserException { CurrentProcessType = PT.Billing };
 			IBatchProcessExceptionCollection codes = Load(10, PT.Billing, Today);
@@ -256,9 +256,9 @@ namespace Welririx.Core.BatchProcessing.Tests
 			Assert.Null(fired());
 			item.LineItemSetup = new LineItemSetup { LineItemSetupKey = 2 };
 			item.BillableUsage = 5;
-			bill.HasCredit = false;
-			Assert.Equal("ACCOUNTINCREDIT", fired());
 			bill.HasCredit = true;
+			Assert.Equal("ACCOUNTINCREDIT", fired());
+			bill.HasCredit = false;
 			ue.IsRateTableMinCharge = true;
 			Assert.Equal("MINCHARGE", fired());
 			ue.IsRateTableMinCharge = false;
@@ -383,8 +383,9 @@ namespace Welririx.Core.BatchProcessing.Tests
 			exceptions.GetNoOfExceptionsFound(5, PT.DirectDebitRun, out count).Assert();
 			Assert.Equal(1, count);
 
+			// The direct debit run's exception under the same key stays.
 			Assert.True(exceptions.ReverseUndoUserException(false, 5).IsSuccess);
-			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.USEREXCEPTION WHERE USEREXCEPTIONKEY > 1"));
+			Assert.Equal(2, Count("SELECT COUNT(*) FROM core_batchprocessing.USEREXCEPTION WHERE USEREXCEPTIONKEY > 1"));
 		}
 
 		[Fact]
