@@ -332,8 +332,8 @@ namespace Welririx.Core.BatchProcessing
 
             IServerCollection serverCollection = (IServerCollection)ServerApplication.NewComponent("Welririx.Core.BatchProcessing.ServerCollection", UserInfo);
             result += ((IComponent)serverCollection).Load(Criteria);
-            // A failed load counts as not found, so a database error here lets the add or update
-            // go ahead.
+            // A failed load is thrown, so Add and Update roll back instead of going ahead.
+            if (result.HasFailed) throw new ResultException(result);
             if (result.IsSuccess && !result.IsNoDataFound) //If kids return data that means they exist!
             {
                 serverFound = true;

@@ -644,7 +644,7 @@ namespace Welririx.Core.BatchProcessing
               result += new Result(this, 2432997, ResultSeverity.Error,"Error while verifying No Reading in NoReading()." + result.Description);
             }
             // Any returned row is a service-based line item with no tracked reads, so one such
-            // line item is enough to raise the exception. Query failures leave the result false.
+            // line item is enough to raise the exception.
             if ((result.IsSuccess) && (dsNoReading.Tables.Count > 0)
                 && (dsNoReading.Tables[0].Rows.Count > 0))
             {
@@ -667,7 +667,8 @@ namespace Welririx.Core.BatchProcessing
         this._isEvaluatedException = false;
         result += new Result(this, 7056998, ResultSeverity.Error, "Unable to check Meter Readings in NoMeterReadings()." + ex.ToString(), ex);
       }
-      // Only the flag is returned, so errors gathered in result never reach the caller.
+      // Errors gathered in result are thrown, so the caller reports them instead of a passed check.
+      if (result.HasFailed) throw new ResultException(result);
       return blnReading;
     }
 
