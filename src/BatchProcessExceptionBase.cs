@@ -564,7 +564,7 @@ namespace Welririx.Core.BatchProcessing
 							_batchProcessExceptionBaseData.SetNotNull("ADDBY");
 					}
 					else
-						result = new Result(28011,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.String", Convert.ToString(value)}));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.String", Convert.ToString(value)}));
 					break;
 
 				case "ADDDTTM":
@@ -584,7 +584,7 @@ namespace Welririx.Core.BatchProcessing
 							_batchProcessExceptionBaseData.SetNotNull("ADDDTTM");
 					}
 					else
-						result = new Result(28011,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.DateTime", Convert.ToString(value)}));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.DateTime", Convert.ToString(value)}));
 					break;
 
 				case "BATCHPROCESSEXCEPTIONKEY":
@@ -605,7 +605,7 @@ namespace Welririx.Core.BatchProcessing
 							_batchProcessExceptionBaseData.SetNotNull("BATCHPROCESSEXCEPTIONKEY");
 					}
 					else
-						result = new Result(28011,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value)}));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value)}));
 					break;
 
 				case "MODBY":
@@ -625,7 +625,7 @@ namespace Welririx.Core.BatchProcessing
 							_batchProcessExceptionBaseData.SetNotNull("MODBY");
 					}
 					else
-						result = new Result(28011,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.String", Convert.ToString(value)}));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.String", Convert.ToString(value)}));
 					break;
 
 				case "MODDTTM":
@@ -645,7 +645,7 @@ namespace Welririx.Core.BatchProcessing
 							_batchProcessExceptionBaseData.SetNotNull("MODDTTM");
 					}
 					else
-						result = new Result(28011,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.DateTime", Convert.ToString(value)}));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.DateTime", Convert.ToString(value)}));
 					break;
 
 				case "PROCESSKEY":
@@ -665,7 +665,7 @@ namespace Welririx.Core.BatchProcessing
 							_batchProcessExceptionBaseData.SetNotNull("PROCESSKEY");
 					}
 					else
-						result = new Result(28011,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value)}));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value)}));
 					break;
 
 				case "SEVERITYLEVEL":
@@ -687,7 +687,7 @@ namespace Welririx.Core.BatchProcessing
 							_batchProcessExceptionBaseData.SetNotNull("SEVERITYLEVEL");
 					}
 					else
-						result = new Result(28011,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value)}));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value)}));
 					break;
 
 				case "USEREXCEPTIONCODEKEY":
@@ -707,7 +707,7 @@ namespace Welririx.Core.BatchProcessing
 							_batchProcessExceptionBaseData.SetNotNull("USEREXCEPTIONCODEKEY");
 					}
 					else
-						result = new Result(28011,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value)}));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Warning,LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value)}));
 					break;
 
 				default:

@@ -242,7 +242,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.ERROR, LoadLocalString("Component_ErrorInvalidValue", new string[] { name , "System.Int32", Convert.ToString(value) }));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.ERROR, LoadLocalString("Component_ErrorInvalidValue", new string[] { name , "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 
@@ -271,7 +271,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.ERROR, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.ERROR, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 					

@@ -442,7 +442,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                 }
                 break;
             case "ADDDTTM":
@@ -466,7 +466,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
                 }
                 break;
             case "BATCHPROCESSINGLOGKEY":
@@ -493,7 +493,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                 }
                 break;
             case "ENTITYKEY":
@@ -517,7 +517,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                 }
                 break;
             case "ERRORMESSAGE":
@@ -541,7 +541,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                 }
                 break;
             case "ERRORMESSAGE_SEARCH":
@@ -565,7 +565,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                 }
                 break;
             case "MODBY":
@@ -589,7 +589,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                 }
                 break;
             case "MODDTTM":
@@ -613,7 +613,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
                 }
                 break;
             case "OBJECTNAME":
@@ -637,7 +637,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                 }
                 break;
             case "PROCESSKEY":
@@ -661,7 +661,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                 }
                 break;
             case "PROCESSTYPE":
@@ -691,7 +691,7 @@ namespace Welririx.Core.BatchProcessing
                     }
                     else
                     {
-					    rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					    rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                     }
                 }
                 break;
@@ -716,7 +716,7 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else
                 {
-					rslt = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                 }
                 break;
             default:

@@ -237,7 +237,7 @@ namespace Welririx.Core.BatchProcessing
 					// I am intentionally not checking for DBNull here.
 					// If they submit a DBNull value for the type, it will
 					// throw an invalid conversion error here which is correct
-					result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 				}
 				break;
 			default:

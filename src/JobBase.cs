@@ -1113,7 +1113,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "ADDDTTM" :
@@ -1140,7 +1140,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime",Convert.ToString(value)}));
           break;
         }
         case "CANREINVOKE" :
@@ -1167,7 +1167,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "DESCRIPTION" :
@@ -1194,7 +1194,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "DESCRIPTION_SEARCH" :
@@ -1217,7 +1217,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "INVOCATIONDATE" :
@@ -1244,7 +1244,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime",Convert.ToString(value)}));
           break;
         }
         case "ISEXPIRED" :
@@ -1271,7 +1271,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "JOBKEY" :
@@ -1297,7 +1297,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32",Convert.ToString(value)}));
           break;
         }
         case "JOBNAME" :
@@ -1324,7 +1324,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "MODBY" :
@@ -1351,7 +1351,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "MODDTTM" :
@@ -1378,7 +1378,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime",Convert.ToString(value)}));
           break;
         }
         case "MONIKER" :
@@ -1405,7 +1405,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "PARENTJOBKEY" :
@@ -1432,7 +1432,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32",Convert.ToString(value)}));
           break;
         }
         case "QUEUED" :
@@ -1459,7 +1459,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "RUNNUMBER" :
@@ -1486,7 +1486,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         case "RUNORDER" :
@@ -1513,7 +1513,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32",Convert.ToString(value)}));
           break;
         }
         case "SCHEDULEDDATE" :
@@ -1540,7 +1540,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime",Convert.ToString(value)}));
           break;
         }
         case "STATUS" :
@@ -1571,7 +1571,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32",Convert.ToString(value)}));
           break;
         }
         case "WASINVOKED" :
@@ -1598,7 +1598,7 @@ namespace Welririx.Core.BatchProcessing
             }
           }
           else
-            dom_result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
+            dom_result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String",Convert.ToString(value)}));
           break;
         }
         default:

@@ -495,7 +495,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("ADDBY");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
             
@@ -513,7 +513,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("ADDDTTM");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
                     }
                     break;
             
@@ -531,7 +531,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("JOB");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                     }
                     break;
             
@@ -551,7 +551,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("JOBCONDITIONKEY");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                     }
                     break;
             
@@ -569,7 +569,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("MODBY");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
             
@@ -587,7 +587,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("MODDTTM");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
                     }
                     break;
             
@@ -605,7 +605,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("PROPERTYNAME");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
             
@@ -623,7 +623,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("READABLEVALUE");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
             
@@ -641,7 +641,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("VALUE");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
             
@@ -659,7 +659,7 @@ namespace Welririx.Core.BatchProcessing {
                             m_JobConditionBaseData.SetNotNull("VALUEMONIKER");
                         }
                     } else {
-                        oResult = new Result(28011, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Exception, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
             

@@ -950,7 +950,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("ADDBY");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     break;
                 case "ADDDTTM":
                     if (CanAutoLoad(name))
@@ -969,7 +969,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("ADDDTTM");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
                     break;
                 case "DISABLEAFTERERROR":
                     if (CanAutoLoad(name))
@@ -988,7 +988,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("DISABLEAFTERERROR");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     break;
                 case "LASTINVOCATIONDATE":
                     if (CanAutoLoad(name))
@@ -1007,7 +1007,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("LASTINVOCATIONDATE");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
                     break;
                 case "LASTINVOCATIONSTATUS":
                     if (CanAutoLoad(name))
@@ -1028,7 +1028,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("LASTINVOCATIONSTATUS");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
                 case "MODBY":
                     if (CanAutoLoad(name))
@@ -1047,7 +1047,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("MODBY");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     break;
                 case "MODDTTM":
                     if (CanAutoLoad(name))
@@ -1066,7 +1066,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("MODDTTM");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
                     break;
                 case "SCHEDULEKEY":
                     if (value is int)
@@ -1089,7 +1089,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("SCHEDULEKEY");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
                 case "SCHEDULESTATUS":
                     if (CanAutoLoad(name))
@@ -1110,7 +1110,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("SCHEDULESTATUS");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
                 case "SERVERKEY":
                     if (CanAutoLoad(name))
@@ -1129,7 +1129,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("SERVERKEY");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
                 case "TASKKEY":
                     if (CanAutoLoad(name))
@@ -1148,7 +1148,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("TASKKEY");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
                 case "TASKSTATUS":
                     if (CanAutoLoad(name))
@@ -1169,7 +1169,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("TASKSTATUS");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
                 case "TIMEOUT":
                     if (CanAutoLoad(name))
@@ -1188,7 +1188,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("TIMEOUT");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
                 case "TIMESCHEDKEY":
                     if (CanAutoLoad(name))
@@ -1207,7 +1207,7 @@ namespace Welririx.Core.BatchProcessing {
                             _scheduleBaseData.SetNotNull("TIMESCHEDKEY");
                     }
                     else
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
 
                 default:

@@ -304,7 +304,7 @@ namespace Welririx.Core.BatchProcessing
                     }
                     else
                     {
-                        rslt = new Result(28011, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
 
@@ -332,7 +332,7 @@ namespace Welririx.Core.BatchProcessing
                     }
                     else
                     {
-                        rslt = new Result(28011, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 case "TASKKEY":
@@ -359,7 +359,7 @@ namespace Welririx.Core.BatchProcessing
                     }
                     else
                     {
-                        rslt = new Result(28011, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        rslt = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 default:

@@ -222,7 +222,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.SevereError, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+						result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.SevereError, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					}
 					break;
 

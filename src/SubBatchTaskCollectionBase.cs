@@ -256,7 +256,7 @@ namespace Welririx.Core.BatchProcessing
 					else
 					{
 						result = new Result(
-							28011, 
+							(long)ResultValue.SET_CMPCOL_VALUE_INVALID, 
 							ResultSeverity.Error, 
 							LoadLocalString(
 							"Component_ErrorInvalidValue", 
@@ -290,7 +290,7 @@ namespace Welririx.Core.BatchProcessing
 					else
 					{
 						result = new Result(
-							28011, 
+							(long)ResultValue.SET_CMPCOL_VALUE_INVALID, 
 							ResultSeverity.Error, 
 							LoadLocalString(
 							"Component_ErrorInvalidValue", 

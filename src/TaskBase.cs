@@ -839,7 +839,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "ADDDTTM":
@@ -866,7 +866,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
                             break;
                         }
                     case "CONDITION":
@@ -893,7 +893,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "CONDITION_SEARCH":
@@ -918,7 +918,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "CONTINUEONERROR":
@@ -945,7 +945,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "MODBY":
@@ -972,7 +972,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "MODDTTM":
@@ -999,7 +999,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
                             break;
                         }
                     case "MONIKER":
@@ -1026,7 +1026,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "TASKKEY":
@@ -1054,7 +1054,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
                             break;
                         }
                     case "TASKNAME":
@@ -1081,7 +1081,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "TASKTYPE":
@@ -1108,7 +1108,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "UCCAPPLETNAME":
@@ -1135,7 +1135,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     case "USECALENDAR":
@@ -1162,7 +1162,7 @@ namespace Welririx.Core.BatchProcessing {
                         }
                         else
                         {
-                            functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+                            functionReturnValue = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
                             break;
                         }
                     default:

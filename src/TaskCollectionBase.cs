@@ -188,7 +188,7 @@ namespace Welririx.Core.BatchProcessing
                             _taskBaseData.SetNotNull("TASKKEY");
                     }
                     else
-                        res = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        res = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     break;
                 default:
                     res = base.SetDataValue(name, value);

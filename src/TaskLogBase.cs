@@ -612,7 +612,7 @@ namespace Welririx.Core.BatchProcessing
 							_taskLogBaseData.SetNotNull("ADDBY");
 					}
 					else
-						retVal = new Result(28011,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.String",Convert.ToString(value)}));
+						retVal = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.String",Convert.ToString(value)}));
 					break;
 				}
 				case "ADDDTTM":
@@ -633,7 +633,7 @@ namespace Welririx.Core.BatchProcessing
 							_taskLogBaseData.SetNotNull("ADDDTTM");
 					}
 					else
-						retVal = new Result(28011,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.DateTime",Convert.ToString(value)}));
+						retVal = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.DateTime",Convert.ToString(value)}));
 					break;
 				}
 				case "MODBY":
@@ -654,7 +654,7 @@ namespace Welririx.Core.BatchProcessing
 							_taskLogBaseData.SetNotNull("MODBY");
 					}
 					else
-						retVal = new Result(28011,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.String",Convert.ToString(value)}));
+						retVal = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.String",Convert.ToString(value)}));
 					break;
 				}
 				case "MODDTTM":
@@ -675,7 +675,7 @@ namespace Welririx.Core.BatchProcessing
 							_taskLogBaseData.SetNotNull("MODDTTM");
 					}
 					else
-						retVal = new Result(28011,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.DateTime",Convert.ToString(value)}));
+						retVal = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.DateTime",Convert.ToString(value)}));
 					break;
 				}
 				case "NOTE":
@@ -696,7 +696,7 @@ namespace Welririx.Core.BatchProcessing
 							_taskLogBaseData.SetNotNull("NOTE");
 					}
 					else
-						retVal = new Result(28011,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.String",Convert.ToString(value)}));
+						retVal = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.String",Convert.ToString(value)}));
 					break;
 				}
 				case "SCHEDULEKEY":
@@ -717,7 +717,7 @@ namespace Welririx.Core.BatchProcessing
 							_taskLogBaseData.SetNotNull("SCHEDULEKEY");
 					}
 					else
-						retVal = new Result(28011,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.Int32",Convert.ToString(value)}));
+						retVal = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.Int32",Convert.ToString(value)}));
 					break;
 				}
 				case "STATUS":
@@ -738,7 +738,7 @@ namespace Welririx.Core.BatchProcessing
 							_taskLogBaseData.SetNotNull("STATUS");
 					}
 					else
-						retVal = new Result(28011,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.String",Convert.ToString(value)}));
+						retVal = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.String",Convert.ToString(value)}));
 					break;
 				}
 				case "TASKLOGKEY":
@@ -760,7 +760,7 @@ namespace Welririx.Core.BatchProcessing
 							_taskLogBaseData.SetNotNull("TASKLOGKEY");
 					}
 					else
-						retVal = new Result(28011,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.Int32",Convert.ToString(value)}));
+						retVal = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID,ResultSeverity.Error,LoadLocalString("Component_ErrorInvalidValue",new string[] {name,"System.Int32",Convert.ToString(value)}));
 					break;
 				}
 				default:

@@ -250,7 +250,7 @@ namespace Welririx.Core.BatchProcessing
                     }
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new System.String[] {name, "System.Int32", System.Convert.ToString(value)}));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new System.String[] {name, "System.Int32", System.Convert.ToString(value)}));
                     }
                     break;
                 case "TASKLOGKEY":
@@ -279,7 +279,7 @@ namespace Welririx.Core.BatchProcessing
                     }
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new System.String[] {name, "System.Int32", System.Convert.ToString(value)}));
+                        result = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new System.String[] {name, "System.Int32", System.Convert.ToString(value)}));
                     }
                     break;
                 default:

@@ -602,7 +602,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.Int32",
                                             System.Convert.ToString(value)}));
@@ -627,7 +627,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.String",
                                             System.Convert.ToString(value)}));
@@ -652,7 +652,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.DateTime",
                                             System.Convert.ToString(value)}));
@@ -677,7 +677,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.Int32",
                                             System.Convert.ToString(value)}));
@@ -702,7 +702,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.Int32",
                                             System.Convert.ToString(value)}));
@@ -727,7 +727,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.String",
                                             System.Convert.ToString(value)}));
@@ -752,7 +752,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.DateTime",
                                             System.Convert.ToString(value)}));
@@ -777,7 +777,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.Int32",
                                             System.Convert.ToString(value)}));
@@ -801,7 +801,7 @@ namespace Welririx.Core.BatchProcessing
                         }
                     }
                     else {
-                        sOut = new Result(28011L, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        sOut = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ((ResultSeverity)(ResultSeverity.Error + 0x10)), LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name,
                                             "System.Int32",
                                             System.Convert.ToString(value)}));

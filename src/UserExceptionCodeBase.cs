@@ -936,7 +936,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.String", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "ADDDTTM":
@@ -964,7 +964,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.DateTime", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.DateTime", Convert.ToString(value)}));
 					}
 					break;
 				case "CODE":
@@ -1000,7 +1000,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.String", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "DESCRIPTION":
@@ -1028,7 +1028,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.String", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "EFFECTIVEDATE":
@@ -1056,7 +1056,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.DateTime", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.DateTime", Convert.ToString(value)}));
 					}
 					break;
 				case "EXPIREDATE":
@@ -1084,7 +1084,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.DateTime", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.DateTime", Convert.ToString(value)}));
 					}
 					break;
 				case "HANDLERKEY":
@@ -1112,7 +1112,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.Int32", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				case "MODBY":
@@ -1140,7 +1140,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.String", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "MODDTTM":
@@ -1168,7 +1168,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.DateTime", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.DateTime", Convert.ToString(value)}));
 					}
 					break;
 				case "PROCESSTYPE":
@@ -1200,7 +1200,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.Int32", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				case "TYPEINDICATOR":
@@ -1232,7 +1232,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.Int32", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				case "USEREXCEPTIONCODEKEY":
@@ -1258,7 +1258,7 @@ namespace Welririx.Core.BatchProcessing
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.Int32", Convert.ToString(value)}));
+						oResult = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new String[] {name, "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				default:

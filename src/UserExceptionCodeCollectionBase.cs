@@ -264,7 +264,7 @@ namespace Welririx.Core.BatchProcessing
 				}
 				else
 				{
-					theErrors = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string [] {name, "System.Int32", Convert.ToString(value)}));
+					theErrors = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string [] {name, "System.Int32", Convert.ToString(value)}));
 				}
 				break;
 
@@ -292,7 +292,7 @@ namespace Welririx.Core.BatchProcessing
 				}
 				else
 				{
-					theErrors = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string [] {name, "System.Int32", Convert.ToString(value)}));
+					theErrors = new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string [] {name, "System.Int32", Convert.ToString(value)}));
 				}
 				break;
 

@@ -185,7 +185,7 @@ namespace Welririx.Core.Business
 		{
 			FieldInfo field = Data.Field(name);
 			if (field == null || (value != null && !field.FieldType.IsInstanceOfType(value)))
-				return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, field == null ? "" : field.FieldType.FullName, Convert.ToString(value)));
+				return new Result((long)ResultValue.SET_CMPCOL_VALUE_INVALID, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, field == null ? "" : field.FieldType.FullName, Convert.ToString(value)));
 			if (CanAutoLoad(name))
 				LoadByKey();
 			if (!Equals(field.GetValue(Data), value))

@@ -212,7 +212,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			log.Add(schedule.ScheduleKey, "Running", "start").Assert();
 			log.Note = "changed";
 			Assert.True(log.Update().IsSuccess);
-			Assert.Equal(28011L, log.SetDataValue("NOTE", 5)[0].Code);
+			Assert.Equal((long)ResultValue.SET_CMPCOL_VALUE_INVALID, log.SetDataValue("NOTE", 5)[0].Code);
 			Assert.Equal("changed", log.GetDataValue("NOTE"));
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.TASKLOG WHERE NOTE = 'changed'"));
 			Assert.True(log.Delete().IsSuccess);
