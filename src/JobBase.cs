@@ -553,7 +553,7 @@ namespace Welririx.Core.BatchProcessing
           _jobBaseData.SetDirty("STATUS");
           isChanging = true;
         }
-        if (value == ((BatchTaskLastInvocationStatus) (0)))
+        if (value == BatchTaskLastInvocationStatus.None)
         {
           _jobBaseData.SetNull("STATUS");
           _jobBaseData.STATUS = NullDefault.IntDefault;

@@ -92,7 +92,7 @@ namespace Welririx.Core.BatchProcessing
         {
             DBOperativeCollection dbop = new DBOperativeCollection();
             // Status value 1 on the task's schedule is the filter this method treats as active.
-            dbop.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Task.Schedule.ScheduleStatus", ComparisonOperator.Equal, 1));
+            dbop.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Task.Schedule.ScheduleStatus", ComparisonOperator.Equal, (int)ScheduleStatus.Active));
             dbop.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Task.TaskName", ComparisonOperator.Equal, name));
             return Load(dbop);
             

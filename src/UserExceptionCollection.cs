@@ -277,8 +277,8 @@ namespace Welririx.Core.BatchProcessing
 				// still keeps runs whose exceptions have a different or no code; those rows group
 				// under a null PROCESSTYPE, which the exception count leaves out.
 				userExceptionsSQL.Append(" LEFT JOIN CORE_BATCHPROCESSING.USEREXCEPTIONCODE UEC ON ( UEC.USEREXCEPTIONCODEKEY = BPE.USEREXCEPTIONCODEKEY AND UEC.PROCESSTYPE = " + processType + " ) ");
-				userExceptionsSQL.Append(" WHERE SCHEDULE.TASKSTATUS = " + 1);
-				userExceptionsSQL.Append(" AND SCHEDULE.LASTINVOCATIONSTATUS >= " + 2);
+				userExceptionsSQL.Append(" WHERE SCHEDULE.TASKSTATUS = " + (int)TaskStatus.Active);
+				userExceptionsSQL.Append(" AND SCHEDULE.LASTINVOCATIONSTATUS >= " + (int)Welririx.Core.BatchManager.BatchTaskLastInvocationStatus.Error);
 				// Keeps only the newest task log row per schedule, so LastErrorMessage comes from
 				// the latest log entry.
 				userExceptionsSQL.Append(" AND TL.ADDDTTM = (SELECT MAX(ADDDTTM) FROM CORE_BATCHPROCESSING.TASKLOG WHERE SCHEDULEKEY = TL.SCHEDULEKEY)");
