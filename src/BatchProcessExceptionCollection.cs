@@ -102,21 +102,21 @@ namespace Welririx.Core.BatchProcessing
 		{
 			Result result = Result.Success;
 
-			DBOperativeCollection ticColumns = new DBOperativeCollection();
-			DBOperativeCollection ticWhere = new DBOperativeCollection();
-			DBOperativeCollection ticExpire = new DBOperativeCollection();
-			DBOperativeCollection ticOrderBy = new DBOperativeCollection();
+			DBOperativeCollection columnOps = new DBOperativeCollection();
+			DBOperativeCollection whereOps = new DBOperativeCollection();
+			DBOperativeCollection expireOps = new DBOperativeCollection();
+			DBOperativeCollection orderByOps = new DBOperativeCollection();
 
-			ticColumns.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.BatchProcessExceptionKey"));
-			ticColumns.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.SeverityLevel"));
-			ticColumns.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.Code"));
-			ticColumns.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.HandlerKey"));
-			ticColumns.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.EffectiveDate"));
-			ticColumns.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.ExpireDate"));
+			columnOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.BatchProcessExceptionKey"));
+			columnOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.SeverityLevel"));
+			columnOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.Code"));
+			columnOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.HandlerKey"));
+			columnOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.EffectiveDate"));
+			columnOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.ExpireDate"));
 
 			// Both the process and the code's process type must match.
-			ticWhere.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.Process",ComparisonOperator.Equals,p_iProcessKey));
-			ticWhere.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.ProcessType",ComparisonOperator.Equals,p_eProcessType));
+			whereOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.Process",ComparisonOperator.Equals,p_iProcessKey));
+			whereOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.UserExceptionCode.ProcessType",ComparisonOperator.Equals,p_eProcessType));
 
 			// An unset date means today's server date, so callers may pass the null default to get
 			// the codes active now.
@@ -125,27 +125,27 @@ namespace Welririx.Core.BatchProcessing
 				p_dtEffective = ServerApplication.GetDateToday();
 			}
 
-			ticExpire.Add(new IDOperativeByCommonID(base.TablesProductFamily,"BatchProcessException.UserExceptionCode.ExpireDate",ComparisonOperator.GreaterThanOrEqual,p_dtEffective));
+			expireOps.Add(new IDOperativeByCommonID(base.TablesProductFamily,"BatchProcessException.UserExceptionCode.ExpireDate",ComparisonOperator.GreaterThanOrEqual,p_dtEffective));
 			// A code with no expire date never expires; the two expire tests are nested so the OR
 			// stays grouped and is ANDed with the other filters. A code is active when its
 			// effective date is on or before the date and it has not yet expired, e.g. effective 1
 			// Jan, expire 31 Jan, date 31 Jan is included.
-			ticExpire.Add(new IDOperativeByCommonID(base.TablesProductFamily,"BatchProcessException.UserExceptionCode.ExpireDate",ComparisonOperator.Is,"null"));
+			expireOps.Add(new IDOperativeByCommonID(base.TablesProductFamily,"BatchProcessException.UserExceptionCode.ExpireDate",ComparisonOperator.Is,"null"));
 
-			ticWhere.Add(new IDOpNestCollection(ticExpire, Concatinator.And,Concatinator.Or));
+			whereOps.Add(new IDOpNestCollection(expireOps, Concatinator.And,Concatinator.Or));
 
-			ticWhere.Add(new IDOperativeByCommonID(base.TablesProductFamily,"BatchProcessException.UserExceptionCode.EffectiveDate",ComparisonOperator.LessThanOrEqual,p_dtEffective));
+			whereOps.Add(new IDOperativeByCommonID(base.TablesProductFamily,"BatchProcessException.UserExceptionCode.EffectiveDate",ComparisonOperator.LessThanOrEqual,p_dtEffective));
 
             // A null array applies no severity filter, so every level is returned.
             if (severitylevels != null)
             {
-				ticWhere.Add(new IDOperativeByCommonID(base.TablesProductFamily, "BatchProcessException.SeverityLevel", ComparisonOperator.In, severitylevels));
+				whereOps.Add(new IDOperativeByCommonID(base.TablesProductFamily, "BatchProcessException.SeverityLevel", ComparisonOperator.In, severitylevels));
             }
 
 			// Highest severity first, so callers can act on the most severe code before the rest.
-			ticOrderBy.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.SeverityLevel", OrderByDirection.Descending));
+			orderByOps.Add(new IDOperativeByCommonID("Core.BatchProcessing","BatchProcessException.SeverityLevel", OrderByDirection.Descending));
 
-			result += Load(null, ticWhere, ticOrderBy, false, true);
+			result += Load(null, whereOps, orderByOps, false, true);
 	
 			return result;
 		}

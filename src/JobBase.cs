@@ -850,16 +850,16 @@ namespace Welririx.Core.BatchProcessing
       Result dom_result = Result.Success;
       if (!oFKRelationships.ContainsKey("PARENTJOBFK1"))
       {
-        CRelation dom_o;
-        dom_o = new CRelation();
-        dom_o.Name = "PARENTJOBFK";
-        dom_o.FromProdFamAndTable = "Core.BatchProcessing.Job";
-        dom_o.FromKey = "PARENTJOBKEY";
-        dom_o.ToProdFamAndTable = "Core.BatchProcessing.Job";
-        dom_o.ToKey = "JOBKEY";
-        dom_o.CommonID = "ParentJobFK";
+        CRelation dom_relation;
+        dom_relation = new CRelation();
+        dom_relation.Name = "PARENTJOBFK";
+        dom_relation.FromProdFamAndTable = "Core.BatchProcessing.Job";
+        dom_relation.FromKey = "PARENTJOBKEY";
+        dom_relation.ToProdFamAndTable = "Core.BatchProcessing.Job";
+        dom_relation.ToKey = "JOBKEY";
+        dom_relation.CommonID = "ParentJobFK";
   
-        oFKRelationships.Add("PARENTJOBFK1", dom_o);
+        oFKRelationships.Add("PARENTJOBFK1", dom_relation);
       }
       return dom_result;
     }

@@ -132,9 +132,9 @@ namespace Welririx.Core.BatchProcessing
         private bool NeedsLastJob(TaskOptions options)
         {
             bool resetSwitch = options.Reset.HasValue ? options.Reset.Value : false;
-            bool getAll = !options.ProcessAllJobs;
+            bool notAllJobs = !options.ProcessAllJobs;
             bool reinvokeValue = options.ReInvoke.HasValue ? options.ReInvoke.Value : false;
-            return resetSwitch || (getAll && reinvokeValue);
+            return resetSwitch || (notAllJobs && reinvokeValue);
         }
 
         /// <summary>

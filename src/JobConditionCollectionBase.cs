@@ -129,11 +129,11 @@ namespace Welririx.Core.BatchProcessing
 					_jobConditionBaseData.SetNotNull("JOBCONDITIONKEY");
 					_jobConditionBaseData.JOBCONDITIONKEY	= value;
 				}
-				if (propertyChanged)
+				if (isKeyColumnChanged)
 				{
 					NotifyParent();
 				}
-				if (isKeyColumnChanged) 
+				if (propertyChanged) 
 				{
 					InternalOnPropertyChanged("JOBCONDITIONKEY", _jobConditionBaseData.JOBCONDITIONKEY);
 				}

@@ -195,9 +195,9 @@ namespace Welririx.Core.BatchProcessing {
                     _scheduleBaseData.SetNotNull("SCHEDULEKEY");
                     _scheduleBaseData.SCHEDULEKEY = value;
                 }
-                if (bOnPropertyChanged)
-                    NotifyParent();
                 if (bNotifyParentPropertyChanged)
+                    NotifyParent();
+                if (bOnPropertyChanged)
                     InternalOnPropertyChanged("SCHEDULEKEY", _scheduleBaseData.SCHEDULEKEY);
             }
         }

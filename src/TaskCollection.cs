@@ -40,7 +40,7 @@ namespace Welririx.Core.BatchProcessing
         
         public ITask GetActiveTask(string name)
         {
-            ITask Task = null;
+            ITask task = null;
             DBOperativeCollection dbop = new DBOperativeCollection();
             dbop.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Task.TaskName", ComparisonOperator.Equal, name));
             // A cap of 3 is enough to tell zero, one and several matches apart; it stays set on
@@ -58,7 +58,7 @@ namespace Welririx.Core.BatchProcessing
             {
                 // With a single match the task is returned without checking its schedule status,
                 // so a lone inactive task is still returned.
-                Task = base[0] as ITask;
+                task = base[0] as ITask;
             }
             else // We have more than one record.  Need to qualify further.
             {
@@ -72,7 +72,7 @@ namespace Welririx.Core.BatchProcessing
                         throw new ArgumentException("No active tasks exists with the given name", "name");
                     case 1:
                         // We have one active task.  Get the only instance of the Task and break outta this
-                        Task = base[0] as ITask;
+                        task = base[0] as ITask;
                         break;
                     default:
                         // Duplicate active tasks are an error rather than a choice, so the caller
@@ -80,7 +80,7 @@ namespace Welririx.Core.BatchProcessing
                         throw new ArgumentException(string.Format("More than one active task with the name '{0}' exists", name), "name");
                 }
             }
-            return Task;        
+            return task;        
         }
 
         /// <summary>

@@ -78,7 +78,7 @@ namespace Welririx.Core.BatchProcessing
             opl2.Add(new IDOperativeByCommonID(TablesProductFamily, "TaskLog.Schedule", ComparisonOperator.Equal, scheduleKey));
             // Sorts by AddedDateTime so the oldest entries come first.
             opl3.Add(new IDOperativeByCommonID("Core.BatchProcessing", "TaskLog.AddedDateTime", OrderByDirection.Ascending));
-            // The collection is not cleared here, unlike LoadUserExceptions, so the rows that are
+            // The collection is not cleared here, unlike ReloadTaskLogs, so the rows that are
             // loaded depend on how Load treats existing items.
             result = result + this.Load(opl1, opl2, opl3);
             return result;
@@ -89,7 +89,7 @@ namespace Welririx.Core.BatchProcessing
         /// ordered by the date they were added.  In the case where requested data is not found in
         /// the database, the collection will be empty.
         /// </summary>
-        private Result LoadUserExceptions(Int32 scheduleKey)
+        private Result ReloadTaskLogs(Int32 scheduleKey)
         {
             Result result = Result.Success;
             DBOperativeCollection opl1 = new DBOperativeCollection();

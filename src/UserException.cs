@@ -277,13 +277,13 @@ namespace Welririx.Core.BatchProcessing
       this._isEvaluatedException = false;
       this._severityLevel = UserExceptionSeverityLevel.None;
       
-      foreach ( IBatchProcessException  userExceptionCodeBase in  p_objUserExceptionCodeCollection)
+      foreach ( IBatchProcessException  batchProcessException in  p_objUserExceptionCodeCollection)
       {
-        UserExceptionCode = userExceptionCodeBase.UserExceptionCode.Code;
+        UserExceptionCode = batchProcessException.UserExceptionCode.Code;
 
         // Formulas with a handler key of 1 or less fall through to the built-in codes evaluated by
         // name below.
-        if ( userExceptionCodeBase.UserExceptionCode.Formula.HandlerKey > 1 )
+        if ( batchProcessException.UserExceptionCode.Formula.HandlerKey > 1 )
         {
           //Take custom code to be evaluated from the base user exception code.
           bool isEvaluatedException=false;
@@ -292,7 +292,7 @@ namespace Welririx.Core.BatchProcessing
           // process types get the context object and account only.
           if (this.CurrentProcessType == UserExceptionProcessType.Billing)
           {
-            result += ServerApplication.InvokeSpecificEvent<bool>(userExceptionCodeBase.UserExceptionCode.Formula,
+            result += ServerApplication.InvokeSpecificEvent<bool>(batchProcessException.UserExceptionCode.Formula,
               ref isEvaluatedException,
               contextObject,
               account,
@@ -300,7 +300,7 @@ namespace Welririx.Core.BatchProcessing
           }
           else
           {
-            result += ServerApplication.InvokeSpecificEvent<bool>(userExceptionCodeBase.UserExceptionCode.Formula,
+            result += ServerApplication.InvokeSpecificEvent<bool>(batchProcessException.UserExceptionCode.Formula,
               ref isEvaluatedException,
               contextObject,
               account);
@@ -320,8 +320,8 @@ namespace Welririx.Core.BatchProcessing
         // scan, and the failure is returned.
         if ( result.IsSuccess && _isEvaluatedException )
         {
-          CurrentBatchProcessException = userExceptionCodeBase.BatchProcessExceptionKey;
-          _severityLevel = userExceptionCodeBase.SeverityLevel;
+          CurrentBatchProcessException = batchProcessException.BatchProcessExceptionKey;
+          _severityLevel = batchProcessException.SeverityLevel;
           break;
         }
         else if (!result.IsSuccess)

@@ -64,7 +64,7 @@ namespace Welririx.Core.Data
 	public class SqlBuilder
 	{
 		private readonly SchemaTable _table;
-		private int _aliases;
+		private int _aliasCount;
 
 		public SqlBuilder(SchemaTable table)
 		{
@@ -139,7 +139,7 @@ namespace Welririx.Core.Data
 				throw new ArgumentException(string.Format("The path {0} names no column", path));
 			string segment = segments[index];
 			SchemaColumn column = table.FindByCommonID(segment);
-			string next = "t" + (++_aliases);
+			string next = "t" + (++_aliasCount);
 			if (column != null)
 			{
 				if (index == segments.Length - 1)
@@ -157,7 +157,7 @@ namespace Welririx.Core.Data
 				alias, relation.ToKey, Resolve(child, next, segments, index + 1, comparison, value, path));
 		}
 
-		private string Compare(string column, SchemaColumn schema, ComparisonOperator comparison, object value)
+		private string Compare(string column, SchemaColumn columnSchema, ComparisonOperator comparison, object value)
 		{
 			bool isNullText = value is string && string.Equals((string)value, "null", StringComparison.OrdinalIgnoreCase);
 			switch (comparison)
@@ -165,17 +165,17 @@ namespace Welririx.Core.Data
 				case ComparisonOperator.IsNull:
 					return column + " IS NULL";
 				case ComparisonOperator.Is:
-					return isNullText ? column + " IS NULL" : column + " = " + Parameter(schema, value);
+					return isNullText ? column + " IS NULL" : column + " = " + Parameter(columnSchema, value);
 				case ComparisonOperator.EqualsOrNull:
-					return isNullText ? column + " IS NULL" : "(" + column + " = " + Parameter(schema, value) + " OR " + column + " IS NULL)";
+					return isNullText ? column + " IS NULL" : "(" + column + " = " + Parameter(columnSchema, value) + " OR " + column + " IS NULL)";
 				case ComparisonOperator.In:
 				case ComparisonOperator.NotInCollection:
-					string[] list = ((IEnumerable)value).Cast<object>().Select(v => Parameter(schema, v)).ToArray();
+					string[] list = ((IEnumerable)value).Cast<object>().Select(v => Parameter(columnSchema, v)).ToArray();
 					if (list.Length == 0)
 						return comparison == ComparisonOperator.In ? "1 = 0" : "1 = 1";
 					return column + (comparison == ComparisonOperator.In ? " IN (" : " NOT IN (") + string.Join(", ", list) + ")";
 			}
-			return column + " " + Operator(comparison) + " " + Parameter(schema, value);
+			return column + " " + Operator(comparison) + " " + Parameter(columnSchema, value);
 		}
 
 		private static string Operator(ComparisonOperator comparison)
