@@ -104,7 +104,7 @@ namespace Welririx.Core.BatchProcessing
 			if (Int32.TryParse(server.Port, out port))
 			{
 				ChannelLocation location = new ChannelLocation(ChannelLocation.Scheme.Tcp, server.Path,
-																int.Parse(server.Port), "BatchManager");
+																port, "BatchManager");
 				return GetBatchManagerInstance(location);
 			}
 			else
@@ -514,8 +514,7 @@ namespace Welririx.Core.BatchProcessing
 					{
 						// The list is returned from inside the using block, so the proxy is
 						// disposed after the list has been obtained.
-						IList<IBatchTaskProxy> taskProxies = batchmanager.GetWorkerPoolTasks();
-						return taskProxies;
+						return batchmanager.GetWorkerPoolTasks();
 					}
 					catch (Exception ex) when (ex is SocketException || ex is RemotingException)
 					{

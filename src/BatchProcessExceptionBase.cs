@@ -49,7 +49,7 @@ namespace Welririx.Core.BatchProcessing
         IComponent item;
         Result res = GetChild("Welririx.Core.BatchProcessing.UserExceptionCollection","BatchProcesses", out item);
         if(res[0].Code == 30)
-          ((IUserExceptionCollectionBase)(IUserExceptionCollection)item).BatchProcessException = _batchProcessExceptionBaseData.BATCHPROCESSEXCEPTIONKEY;
+          ((IUserExceptionCollection)item).BatchProcessException = _batchProcessExceptionBaseData.BATCHPROCESSEXCEPTIONKEY;
         return (IUserExceptionCollection)item;
       }
     }
@@ -180,10 +180,10 @@ namespace Welririx.Core.BatchProcessing
         }
         res = GetChild("Welririx.Core.BatchProcessing.UserExceptionCode", "UserExceptionCode", ref item, true);
         if(res[0].Code == 30)
-          ((IUserExceptionCodeBase)(IUserExceptionCode)item).UserExceptionCodeKey = _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY;
+          ((IUserExceptionCode)item).UserExceptionCodeKey = _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY;
         else if (item != null)
         {
-          _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY = ((IUserExceptionCodeBase)(IUserExceptionCode)item).UserExceptionCodeKey;
+          _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY = ((IUserExceptionCode)item).UserExceptionCodeKey;
           InternalOnPropertyChanged("USEREXCEPTIONCODEKEY", _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY);
         }
         return (IUserExceptionCode)item;
@@ -194,20 +194,20 @@ namespace Welririx.Core.BatchProcessing
           LoadByKey();
         bool isPropertyChanged = false;
         if(((value == null && _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY != NullDefault.IntDefault) ||
-          (value != null && _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY != ((IUserExceptionCodeBase)value).UserExceptionCodeKey)))
+          (value != null && _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY != value.UserExceptionCodeKey)))
         {
           _batchProcessExceptionBaseData.SetDirty("USEREXCEPTIONCODEKEY");
           isPropertyChanged = true;
         }
-        if (value == null || ((IUserExceptionCodeBase)value).UserExceptionCodeKey == 0)
+        if (value == null || value.UserExceptionCodeKey == 0)
         {
           RemoveChild("Welririx.Core.BatchProcessing.UserExceptionCode", "UserExceptionCode");
           _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY = 1;
         }
         else
         {
-          SetChild("Welririx.Core.BatchProcessing.UserExceptionCode", "UserExceptionCode", (IComponent)value);
-          _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY = ((IUserExceptionCodeBase)value).UserExceptionCodeKey;
+          SetChild("Welririx.Core.BatchProcessing.UserExceptionCode", "UserExceptionCode", value);
+          _batchProcessExceptionBaseData.USEREXCEPTIONCODEKEY = value.UserExceptionCodeKey;
         }
         // Property is forced to not null, so set state appropriately.
         _batchProcessExceptionBaseData.SetNotNull("USEREXCEPTIONCODEKEY");

@@ -64,7 +64,7 @@ namespace Welririx.Core.BatchProcessing
                 else
                 {
                     _batchProcessingLogBaseData.SetNotNull("BATCHPROCESSINGLOGKEY");
-                    _batchProcessingLogBaseData.BATCHPROCESSINGLOGKEY = (int) value;
+                    _batchProcessingLogBaseData.BATCHPROCESSINGLOGKEY = value;
                 }
                 if (signalParentChange) NotifyParent();
 				if (signalPropertyChange) InternalOnPropertyChanged("BATCHPROCESSINGLOGKEY", _batchProcessingLogBaseData.BATCHPROCESSINGLOGKEY);
@@ -96,7 +96,7 @@ namespace Welririx.Core.BatchProcessing
                 else
                 {
                     _batchProcessingLogBaseData.SetNotNull("ENTITYKEY");
-                    _batchProcessingLogBaseData.ENTITYKEY = (int) value;
+                    _batchProcessingLogBaseData.ENTITYKEY = value;
                 }
 				if (signalPropertyChange) InternalOnPropertyChanged("ENTITYKEY", _batchProcessingLogBaseData.ENTITYKEY);
             }
@@ -127,7 +127,7 @@ namespace Welririx.Core.BatchProcessing
                 else
                 {
                     _batchProcessingLogBaseData.SetNotNull("ERRORMESSAGE");
-                    _batchProcessingLogBaseData.ERRORMESSAGE = (string) value;
+                    _batchProcessingLogBaseData.ERRORMESSAGE = value;
                 }
 				if (signalPropertyChange) InternalOnPropertyChanged("ERRORMESSAGE", _batchProcessingLogBaseData.ERRORMESSAGE);
             }
@@ -158,7 +158,7 @@ namespace Welririx.Core.BatchProcessing
                 else
                 {
                     _batchProcessingLogBaseData.SetNotNull("OBJECTNAME");
-                    _batchProcessingLogBaseData.OBJECTNAME = (string) value;
+                    _batchProcessingLogBaseData.OBJECTNAME = value;
                 }
 				if (signalPropertyChange) InternalOnPropertyChanged("OBJECTNAME", _batchProcessingLogBaseData.OBJECTNAME);
             }
@@ -189,7 +189,7 @@ namespace Welririx.Core.BatchProcessing
                 else
                 {
                     _batchProcessingLogBaseData.SetNotNull("PROCESSKEY");
-                    _batchProcessingLogBaseData.PROCESSKEY = (int) value;
+                    _batchProcessingLogBaseData.PROCESSKEY = value;
                 }
 				if (signalPropertyChange) InternalOnPropertyChanged("PROCESSKEY", _batchProcessingLogBaseData.PROCESSKEY);
             }
@@ -251,7 +251,7 @@ namespace Welririx.Core.BatchProcessing
                 else
                 {
                     _batchProcessingLogBaseData.SetNotNull("SCHEDULEKEY");
-                    _batchProcessingLogBaseData.SCHEDULEKEY = (int) value;
+                    _batchProcessingLogBaseData.SCHEDULEKEY = value;
                 }
 				if (signalPropertyChange) InternalOnPropertyChanged("SCHEDULEKEY", _batchProcessingLogBaseData.SCHEDULEKEY);
             }
@@ -921,7 +921,6 @@ namespace Welririx.Core.BatchProcessing
         protected override Result CheckAllRequired()
         {
             Result loResult = Result.Success;
-            Result loRes = Result.Success;
 
             loResult = base.CheckAllRequired();
             if (this.IsNull("PROCESSKEY"))
@@ -949,10 +948,7 @@ namespace Welririx.Core.BatchProcessing
         /// </returns>
         protected override Result CheckChildrenInDatabase()
         {
-            Result loReturn = Result.Success;
-            Result loResult = Result.Success;
-            loReturn = base.CheckChildrenInDatabase();
-            return loReturn;
+            return base.CheckChildrenInDatabase();
         }
 
         /// <summary>
@@ -960,8 +956,7 @@ namespace Welririx.Core.BatchProcessing
         /// </summary>
         public static Welririx.Core.Result GetFKRelationships(ref Welririx.Core.Data.RelationPool oFKRelationships)
         {
-            Result loResults = Result.Success;
-            return loResults;
+            return Result.Success;
         }
 
         /// <summary>
@@ -989,8 +984,7 @@ namespace Welririx.Core.BatchProcessing
         /// <param name="sFKCommonID">The CommonID of the child collection to find. For example: zglAssessmentPhase</param>
         public static string GetTableNameOfChildCollection(string sFKCommonID)
         {
-            string sPKName = null;
-            return sPKName;
+            return null;
         }
     }
 }

@@ -238,9 +238,7 @@ namespace Welririx.Core.BatchProcessing
 
         private bool NeedToCreateNewJob()
         {
-            bool returnValue = true;
-
-            return returnValue;
+            return true;
         }
 
         /// <summary>

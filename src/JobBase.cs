@@ -87,7 +87,7 @@ namespace Welririx.Core.BatchProcessing
         Result dom_result = GetChild("Welririx.Core.BatchProcessing.JobConditionCollection", "Conditions", out component);
         if (dom_result[0].Code == 30L)
         {
-          ((IJobConditionCollectionBase) ((IJobConditionCollection) component)).Job = _jobBaseData.JOBKEY;
+          ((IJobConditionCollection) component).Job = _jobBaseData.JOBKEY;
         }
         return (IJobConditionCollection) component;
 	    }
@@ -354,12 +354,12 @@ namespace Welririx.Core.BatchProcessing
           LoadByKey();
         }
         bool isChanging = false;
-        if ((value == null && _jobBaseData.PARENTJOBKEY != NullDefault.IntDefault) || (value != null && _jobBaseData.PARENTJOBKEY != ((IJobBase) value).JobKey))
+        if ((value == null && _jobBaseData.PARENTJOBKEY != NullDefault.IntDefault) || (value != null && _jobBaseData.PARENTJOBKEY != value.JobKey))
         {
           _jobBaseData.SetDirty("PARENTJOBKEY");
           isChanging = true;
         }
-        if (value == null || ((IJobBase) value).JobKey == 0)
+        if (value == null || value.JobKey == 0)
         {
           RemoveChild("Welririx.Core.BatchProcessing.Job", "ParentJob");
           _jobBaseData.PARENTJOBKEY = (1);
@@ -367,7 +367,7 @@ namespace Welririx.Core.BatchProcessing
         else
         {
           SetChild("Welririx.Core.BatchProcessing.Job", "ParentJob", value);
-          _jobBaseData.PARENTJOBKEY = ( ((IJobBase) value).JobKey );
+          _jobBaseData.PARENTJOBKEY = ( value.JobKey );
         }
         _jobBaseData.SetNotNull("PARENTJOBKEY");
         if (isChanging) 
@@ -632,7 +632,6 @@ namespace Welririx.Core.BatchProcessing
     protected override Result CheckAllRequired()
     {
       Result dom_result = Result.Success;
-      Result dom_Rslt = Result.Success;
       dom_result = base.CheckAllRequired();
       if (IsNull("JOBKEY") && (ComponentStatus != ComponentProcessStatus.Load))
         dom_result = dom_result.Add(new Result(3244000L, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", new string[] { "JobKey", "Job" })));
@@ -653,7 +652,7 @@ namespace Welririx.Core.BatchProcessing
       dom_result = base.CheckChildrenInDatabase();
       if (ParentJob != null) 
       {
-        dom_Rslt = ((IComponent) ParentJob).CheckInDatabase();
+        dom_Rslt = ParentJob.CheckInDatabase();
         if (!dom_Rslt.IsSuccess)
         {
         dom_result = dom_result.Add(new Result(3244002L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", new string[] {"ParentJob"})));
@@ -661,7 +660,7 @@ namespace Welririx.Core.BatchProcessing
         }
         else
         {
-          if (IsDirty("PARENTJOBKEY") && !((IComponent) ParentJob).IsEffective && ((IReadOnlyComponent) ParentJob).IsLoaded)
+          if (IsDirty("PARENTJOBKEY") && !ParentJob.IsEffective && ParentJob.IsLoaded)
             dom_result = dom_result.Add(new Result(2029L, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", new string[] {"ParentJob"})));
           ParentJob = ( ParentJob );
         }

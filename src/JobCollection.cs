@@ -53,7 +53,7 @@ namespace Welririx.Core.BatchProcessing
             {
                 //the run number is not specified, so load jobs 
                 //using the various other options
-                if (options.Reset.HasValue && options.Reset.Value && options.Reset.HasValue)
+                if (options.Reset.HasValue && options.Reset.Value)
                 {
                     //we're resetting the jobs, so just get ones that were previously invoked and
                     //aren't already expired
@@ -87,7 +87,7 @@ namespace Welririx.Core.BatchProcessing
                 //the user let us know they're interested in loading a particular run number
                 jobWhere.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Job.RunNumber", ComparisonOperator.EqualTo, options.RunNumber));
 
-                if (options.Reset.HasValue && options.Reset.Value && options.Reset.HasValue)
+                if (options.Reset.HasValue && options.Reset.Value)
                 {
                     //we're resetting the jobs, so just get ones that were previously invoked and
                     //aren't already expired

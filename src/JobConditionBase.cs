@@ -53,17 +53,17 @@ namespace Welririx.Core.BatchProcessing {
                 if (this.CanAutoLoad("JOB")) { this.LoadByKey(); }
                 bool bSet = false;
                 if ((value == null && m_JobConditionBaseData.JOB != Welririx.Core.Business.NullDefault.IntDefault) ||
-                    (value != null && m_JobConditionBaseData.JOB != ((IJobBase) value).JobKey)) {
+                    (value != null && m_JobConditionBaseData.JOB != value.JobKey)) {
                     m_JobConditionBaseData.SetDirty("JOB");
                     bSet = true;
                 }
 
-                if (value == null || ((IJobBase) value).JobKey == 0) {
+                if (value == null || value.JobKey == 0) {
                     RemoveChild("Welririx.Core.BatchProcessing.Job", "Job");
                     m_JobConditionBaseData.JOB = 1;
                 } else {
-                    SetChild("Welririx.Core.BatchProcessing.Job", "Job", (IComponent) value);
-                    m_JobConditionBaseData.JOB = ((IJobBase) value).JobKey;
+                    SetChild("Welririx.Core.BatchProcessing.Job", "Job", value);
+                    m_JobConditionBaseData.JOB = value.JobKey;
                 }
                 m_JobConditionBaseData.SetNotNull("JOB");
                 if (bSet) {
@@ -237,7 +237,7 @@ namespace Welririx.Core.BatchProcessing {
                     oResult = oResult.Add(oChildResult);
                 } else if (IsDirty("JOB") 
                         && !Job.IsEffective
-                        && ((IReadOnlyComponent) Job).IsLoaded) {
+                        && Job.IsLoaded) {
                     oResult = oResult.Add(new Result(2029, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "Job")));
                 } else {
                     Job = Job;

@@ -154,13 +154,12 @@ namespace Welririx.Core.BatchProcessing
 
             if (value != null)
             {
-                Type t = typeof(string);
                 Type vt = value.GetType();
                 if (IsPrimitive(vt))
                 {
                     // For example, 42 is stored as "42". When there is no moniker, the text value
                     // also serves as the readable value.
-                    condition.Value = (String)Convert.ChangeType(value, t); ;
+                    condition.Value = (String)Convert.ChangeType(value, typeof(string));
                     if (string.IsNullOrEmpty(moniker)) // No moniker so we'll use the value
                     {
                         readableValue = condition.Value;

@@ -263,21 +263,21 @@ namespace Welririx.Core.BatchProcessing {
                 if (CanAutoLoad("SERVERKEY"))
                     LoadByKey();
                 bool bOnPropertyChanged = false;
-                if (((object)value == null && _scheduleBaseData.SERVERKEY != NullDefault.IntDefault) ||
-                    ((object)value != null && _scheduleBaseData.SERVERKEY != ((IServerBase)value).ServerKey))
+                if ((value == null && _scheduleBaseData.SERVERKEY != NullDefault.IntDefault) ||
+                    (value != null && _scheduleBaseData.SERVERKEY != value.ServerKey))
                 {
                     _scheduleBaseData.SetDirty("SERVERKEY");
                     bOnPropertyChanged = true;
                 }
-                if ((object)value == null || ((IServerBase)value).ServerKey == 0)
+                if (value == null || value.ServerKey == 0)
                 {
                     this.RemoveChild("Welririx.Core.BatchProcessing.Server", "Server");
                     _scheduleBaseData.SERVERKEY = 1;
                 }
                 else
                 {
-                    this.SetChild("Welririx.Core.BatchProcessing.Server", "Server", (Welririx.Core.Business.IComponent)value);
-                    _scheduleBaseData.SERVERKEY = ((IServerBase)value).ServerKey;
+                    this.SetChild("Welririx.Core.BatchProcessing.Server", "Server", value);
+                    _scheduleBaseData.SERVERKEY = value.ServerKey;
                 }
                 _scheduleBaseData.SetNotNull("SERVERKEY");
                 if (bOnPropertyChanged)
@@ -313,21 +313,21 @@ namespace Welririx.Core.BatchProcessing {
                 if (CanAutoLoad("TASKKEY"))
                     LoadByKey();
                 bool bOnPropertyChanged = false;
-                if (((object)value == null && _scheduleBaseData.TASKKEY != NullDefault.IntDefault) ||
-                    ((object)value != null && _scheduleBaseData.TASKKEY != ((ITaskBase)value).TaskKey))
+                if ((value == null && _scheduleBaseData.TASKKEY != NullDefault.IntDefault) ||
+                    (value != null && _scheduleBaseData.TASKKEY != value.TaskKey))
                 {
                     _scheduleBaseData.SetDirty("TASKKEY");
                     bOnPropertyChanged = true;
                 }
-                if ((object)value == null || ((ITaskBase)value).TaskKey == 0)
+                if (value == null || value.TaskKey == 0)
                 {
                     this.RemoveChild("Welririx.Core.BatchProcessing.Task", "Task");
                     _scheduleBaseData.TASKKEY = 1;
                 }
                 else
                 {
-                    this.SetChild("Welririx.Core.BatchProcessing.Task", "Task", (Welririx.Core.Business.IComponent)value);
-                    _scheduleBaseData.TASKKEY = ((ITaskBase)value).TaskKey;
+                    this.SetChild("Welririx.Core.BatchProcessing.Task", "Task", value);
+                    _scheduleBaseData.TASKKEY = value.TaskKey;
                 }
                 _scheduleBaseData.SetNotNull("TASKKEY");
                 if (bOnPropertyChanged)
@@ -429,21 +429,21 @@ namespace Welririx.Core.BatchProcessing {
                 if (CanAutoLoad("TIMESCHEDKEY"))
                     LoadByKey();
                 bool bOnPropertyChanged = false;
-                if (((object)value == null && _scheduleBaseData.TIMESCHEDKEY != NullDefault.IntDefault) ||
-                    ((object)value != null && _scheduleBaseData.TIMESCHEDKEY != ((ITimeScheduleBase)value).TimeScheduleKey))
+                if ((value == null && _scheduleBaseData.TIMESCHEDKEY != NullDefault.IntDefault) ||
+                    (value != null && _scheduleBaseData.TIMESCHEDKEY != value.TimeScheduleKey))
                 {
                     _scheduleBaseData.SetDirty("TIMESCHEDKEY");
                     bOnPropertyChanged = true;
                 }
-                if ((object)value == null || ((ITimeScheduleBase)value).TimeScheduleKey == 0)
+                if (value == null || value.TimeScheduleKey == 0)
                 {
                     this.RemoveChild("Welririx.Resources.TimeSchedule", "TimeSchedule");
                     _scheduleBaseData.TIMESCHEDKEY = 1;
                 }
                 else
                 {
-                    this.SetChild("Welririx.Resources.TimeSchedule", "TimeSchedule", (Welririx.Core.Business.IComponent)value);
-                    _scheduleBaseData.TIMESCHEDKEY = ((ITimeScheduleBase)value).TimeScheduleKey;
+                    this.SetChild("Welririx.Resources.TimeSchedule", "TimeSchedule", value);
+                    _scheduleBaseData.TIMESCHEDKEY = value.TimeScheduleKey;
                 }
                 _scheduleBaseData.SetNotNull("TIMESCHEDKEY");
                 if (bOnPropertyChanged)
@@ -455,7 +455,7 @@ namespace Welririx.Core.BatchProcessing {
         {
             get
             {
-                return (string) "";
+                return "";
             }
         }
 
@@ -470,11 +470,7 @@ namespace Welririx.Core.BatchProcessing {
 
         protected override Result CheckAllRequired()
         {
-            Result result = Result.Success;
-
-            result = base.CheckAllRequired();
-
-            return result;
+            return base.CheckAllRequired();
         }
 
         /// <summary>
@@ -490,13 +486,13 @@ namespace Welririx.Core.BatchProcessing {
             result = base.CheckChildrenInDatabase();
             if (this.Server != null)
             {
-                tempResult = ((IComponent)this.Server).CheckInDatabase();
+                tempResult = this.Server.CheckInDatabase();
                 if (!tempResult.IsSuccess)
                 {
                     result = result.Add(new Result(4539000, ResultSeverity.Critical, LoadLocalString("Component_ErrorInvalidRecord", new String[] { "Server" })));
                     result = result.Add(tempResult);
                 }
-                else if (IsDirty("SERVERKEY") && !((IComponent)this.Server).IsEffective && ((IReadOnlyComponent)this.Server).IsLoaded)
+                else if (IsDirty("SERVERKEY") && !this.Server.IsEffective && this.Server.IsLoaded)
                     result = result.Add(new Result(2029, ResultSeverity.Critical, LoadLocalString("Component_ErrorNotEffective", new string[] { "Server" })));
                 else
                     this.Server = this.Server;
@@ -504,13 +500,13 @@ namespace Welririx.Core.BatchProcessing {
 
             if (this.Task != null)
             {
-                tempResult = ((IComponent)this.Task).CheckInDatabase();
+                tempResult = this.Task.CheckInDatabase();
                 if (!tempResult.IsSuccess)
                 {
                     result = result.Add(new Result(4539001, ResultSeverity.Critical, LoadLocalString("Component_ErrorInvalidRecord", new String[] { "Task" })));
                     result = result.Add(tempResult);
                 }
-                else if (IsDirty("TASKKEY") && !((IComponent)this.Task).IsEffective && ((IReadOnlyComponent)this.Task).IsLoaded)
+                else if (IsDirty("TASKKEY") && !this.Task.IsEffective && this.Task.IsLoaded)
                     result = result.Add(new Result(2029, ResultSeverity.Critical, LoadLocalString("Component_ErrorNotEffective", new string[] { "Task" })));
                 else
                     this.Task = this.Task;
@@ -518,13 +514,13 @@ namespace Welririx.Core.BatchProcessing {
 
             if (TimeSchedule != null)
             {
-                tempResult = ((IComponent)TimeSchedule).CheckInDatabase();
+                tempResult = TimeSchedule.CheckInDatabase();
                 if (!tempResult.IsSuccess)
                 {
                     result = result.Add(new Result(4539003, ResultSeverity.Critical, LoadLocalString("Component_ErrorInvalidRecord", new String[] { "TimeSchedule" })));
                     result = result.Add(tempResult);
                 }
-                else if (IsDirty("TIMESCHEDKEY") && !((IComponent)TimeSchedule).IsEffective && ((IReadOnlyComponent)TimeSchedule).IsLoaded)
+                else if (IsDirty("TIMESCHEDKEY") && !TimeSchedule.IsEffective && TimeSchedule.IsLoaded)
                     result = result.Add(new Result(2029, ResultSeverity.Critical, LoadLocalString("Component_ErrorNotEffective", new String[] { "TimeSchedule" })));
                 else
                     TimeSchedule = TimeSchedule;
@@ -1215,7 +1211,7 @@ namespace Welririx.Core.BatchProcessing {
                     break;
             }
 
-            return (Result)result;
+            return result;
         }
 
         public override void SetDefaultValues()

@@ -327,11 +327,11 @@ namespace Welririx.Core.BatchProcessing
             DBOperativeCollection Criteria = new DBOperativeCollection();
 
             Criteria.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Server.Name", ComparisonOperator.Equal, Name));
-            Criteria.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Server.State", ComparisonOperator.IsNull, (string)null));
-            Criteria.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Server.ServerKey", ComparisonOperator.NotEqual, (object)ServerKey));
+            Criteria.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Server.State", ComparisonOperator.IsNull, null));
+            Criteria.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Server.ServerKey", ComparisonOperator.NotEqual, ServerKey));
 
             IServerCollection serverCollection = (IServerCollection)ServerApplication.NewComponent("Welririx.Core.BatchProcessing.ServerCollection", UserInfo);
-            result += ((IComponent)serverCollection).Load(Criteria);
+            result += serverCollection.Load(Criteria);
             // A failed load is thrown, so Add and Update roll back instead of going ahead.
             if (result.HasFailed) throw new ResultException(result);
             if (result.IsSuccess && !result.IsNoDataFound) //If kids return data that means they exist!

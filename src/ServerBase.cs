@@ -416,7 +416,7 @@ namespace Welririx.Core.BatchProcessing
 				IComponent ic;
 				Result result = this.GetChild("Welririx.Core.BatchProcessing.ScheduleCollection", "Schedule", out ic);
 				if (result[0].Code == 30L)
-					((IScheduleCollectionBase)(IScheduleCollection)ic).Server = ((ServerBase.ServerBaseData)UnderlyingDataStore).SERVERKEY;
+					((IScheduleCollection)ic).Server = ((ServerBase.ServerBaseData)UnderlyingDataStore).SERVERKEY;
 				return (IScheduleCollection)ic;
 			}
 		}
@@ -522,11 +522,7 @@ namespace Welririx.Core.BatchProcessing
 		/// <returns>A result structure representing success or failure.</returns>
 		protected override Welririx.Core.Result CheckAllRequired()
 		{
-			Result result = Result.Success;
-
-			result = base.CheckAllRequired();
-
-			return result;
+			return base.CheckAllRequired();
 		}
 
 		/// <summary>
@@ -537,11 +533,7 @@ namespace Welririx.Core.BatchProcessing
 		/// <returns>A result structure representing success or failure.</returns>
 		protected override Welririx.Core.Result CheckChildrenInDatabase()
 		{
-			Result result = Result.Success;
-
-			result = base.CheckChildrenInDatabase();
-
-			return result;
+			return base.CheckChildrenInDatabase();
 		}
 
 		/// <summary>
@@ -636,8 +628,7 @@ namespace Welririx.Core.BatchProcessing
 		/// (e.g. using the HashTable.Clear() method).</remarks>
 		public static Result GetFKRelationships(ref RelationPool oFKRelationships)
 		{
-			Result result = Result.Success;
-			return result;
+			return Result.Success;
 		}
 
 		/// <returns>Success if successful

@@ -86,13 +86,13 @@ namespace Welririx.Core.BatchProcessing
 				oResult = GetChild("Welririx.Core.BatchProcessing.Task", "ChildKey", ref obOther, true);
 				if (oResult[0].Code == 30L) //Unsuccessful instance of null
 				{
-					((ITaskBase)(ITask)obOther).TaskKey = _subBatchTaskBaseData.TASKKEY;
+					((ITask)obOther).TaskKey = _subBatchTaskBaseData.TASKKEY;
 				}
 				else if (obOther != null)
 				{
 					// Copies the found Task's key back and raises the event even when the key is
 					// unchanged, so every read of ChildKey raises a TASKKEY change.
-					_subBatchTaskBaseData.TASKKEY = ((ITaskBase)(ITask)obOther).TaskKey;
+					_subBatchTaskBaseData.TASKKEY = ((ITask)obOther).TaskKey;
 					InternalOnPropertyChanged("TASKKEY", _subBatchTaskBaseData.TASKKEY);
 				}
 				
@@ -111,14 +111,14 @@ namespace Welririx.Core.BatchProcessing
 				// already the null default causes no dirty flag and no event.
 				bool bChanged = false;
 				if ((value == null && _subBatchTaskBaseData.TASKKEY != NullDefault.IntDefault) ||
-					(value != null && _subBatchTaskBaseData.TASKKEY != ((ITaskBase)value).TaskKey))
+					(value != null && _subBatchTaskBaseData.TASKKEY != value.TaskKey))
 				{
 					_subBatchTaskBaseData.SetDirty("TASKKEY");
 					bChanged = true;
 				}
 				
 				// Set the local copy of the member variable.
-				if (value == null || ((ITaskBase)value).TaskKey == 0)
+				if (value == null || value.TaskKey == 0)
 				{
 					// If the object came back NULL, then remove it from the Collection and zero out 
 					// the value in the key.
@@ -130,8 +130,8 @@ namespace Welririx.Core.BatchProcessing
 				else
 				{
 					// otherwise, set the new value back in the component.
-					SetChild("Welririx.Core.BatchProcessing.Task", "ChildKey", (IComponent)value);
-					_subBatchTaskBaseData.TASKKEY = ((ITaskBase)value).TaskKey;
+					SetChild("Welririx.Core.BatchProcessing.Task", "ChildKey", value);
+					_subBatchTaskBaseData.TASKKEY = value.TaskKey;
 				}
 				_subBatchTaskBaseData.SetNotNull("TASKKEY");
 				if (bChanged) {
@@ -316,11 +316,7 @@ namespace Welririx.Core.BatchProcessing
 		/// one.
 		/// </summary>
 		protected override Result CheckAllRequired() {
-			Result result = Result.Success;
-
-			result = Result.Success;
-
-			result = base.CheckAllRequired();
+			Result result = base.CheckAllRequired();
 			if (this.IsNull("PARENTKEY"))
 			{
 				// Error code 4578000 marks a missing ParentKey. Code 4578001 below marks a missing
@@ -351,13 +347,13 @@ namespace Welririx.Core.BatchProcessing
 			// database.
 			if (ChildKey != null)
 			{
-				result2 = ((IComponent)ChildKey).CheckInDatabase();
+				result2 = ChildKey.CheckInDatabase();
 				if(! result2.IsSuccess)
 				{
 					result = result.Add(new Result(4578002L, ResultSeverity.Critical, base.LoadLocalString("Component_ErrorInvalidRecord", new string[] { "ChildKey" })));
 					result = result.Add(result2);
 				}
-				else if (IsDirty("TASKKEY") && !((IComponent)ChildKey).IsEffective && ((IReadOnlyComponent)ChildKey).IsLoaded)
+				else if (IsDirty("TASKKEY") && !ChildKey.IsEffective && ChildKey.IsLoaded)
 				{
 					result = result.Add(new Result(2029L, ResultSeverity.Critical, base.LoadLocalString("Component_ErrorNotEffective", new string[] { "ChildKey" })));
 				}

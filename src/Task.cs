@@ -304,8 +304,6 @@ ORDER BY [level] DESC";
             T condition = new T();
             if (!string.IsNullOrEmpty(this.Condition))
             {
-                Result res = Result.Success;
-
                 try
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(T));
@@ -320,8 +318,7 @@ ORDER BY [level] DESC";
                 }
                 catch (Exception ex)
                 {
-                    res = new Result(this, 1234567L, ResultSeverity.Error, "Unhandled exception in Task.DeserializeTaskCondition", ex);
-                    throw new ResultException(res);
+                    throw new ResultException(new Result(this, 1234567L, ResultSeverity.Error, "Unhandled exception in Task.DeserializeTaskCondition", ex));
                 }
             }
 
@@ -335,8 +332,6 @@ ORDER BY [level] DESC";
 
             if (condition != null)
             {
-                Result res = Result.Success;
-
                 try
                 {
                     XmlSerializer serializer = new XmlSerializer(condition.GetType());
@@ -349,8 +344,7 @@ ORDER BY [level] DESC";
                 }
                 catch (Exception ex)
                 {
-                    res = new Result(this, 1234567L, ResultSeverity.Error, "Unhandled exception in Task.SerializeTaskCondition", ex);
-                    throw new ResultException(res);
+                    throw new ResultException(new Result(this, 1234567L, ResultSeverity.Error, "Unhandled exception in Task.SerializeTaskCondition", ex));
                 }
             }
 
@@ -466,7 +460,6 @@ ORDER BY [level] DESC";
             Result result = Result.Success;
             hasJobs = false;
 
-            hasJobs = false;
             task = null;
 
             if (options == null)
@@ -476,7 +469,7 @@ ORDER BY [level] DESC";
             // never reports jobs to process.
             if (options.Reset.HasValue)
             {
-                if (options.Reset.GetValueOrDefault() && options.Reset.HasValue)
+                if (options.Reset.Value)
                     return result;
             }
 
@@ -516,16 +509,13 @@ ORDER BY [level] DESC";
         }
         public Result GetSubTaskSchedules(out IScheduleCollection schedules)
         {
-            Result result = Result.Success;
             // do not call ServerApplication.NewComponent<IScheduleCollection>() since this will cause a circular Ref between BatchProcessing and BatchManager
             schedules = (IScheduleCollection)ServerApplication.NewComponent("Welririx.Core.BatchProcessing.ScheduleCollection", null, this.UserInfo);
             DBOperativeCollection operatives = new DBOperativeCollection();
             // This matches schedules whose task has a sub-batch link with this task as parent, so
             // it returns schedules of direct subtasks.
             operatives.Add(new IDOperativeByCommonID("Core.BatchProcessing", "Schedule.Task.SubBatchTasks.ParentKey", ComparisonOperator.Equal, this.TaskKey));
-            result = schedules.LoadScheduledTasks(operatives);
-
-            return result;
+            return schedules.LoadScheduledTasks(operatives);
         }
 
         [Obsolete("Use SetCondition<T>")]
@@ -619,7 +609,7 @@ ORDER BY [level] DESC";
             }
             else
             {
-                result += new Result((long)0, ResultSeverity.Error, "No associated schedule found for this task with taskkey " + this.TaskKey);
+                result += new Result(0, ResultSeverity.Error, "No associated schedule found for this task with taskkey " + this.TaskKey);
                 schedule = null;
             }
 
@@ -734,7 +724,7 @@ ORDER BY [level] DESC";
                 // then reported invalid, so the normal run does not proceed.
                 if(_options.Reset.HasValue)
                 {
-                    if(_options.Reset.GetValueOrDefault() && _options.Reset.HasValue)
+                    if(_options.Reset.Value)
                     {
                         validationResult += this.ResetJobs();
                         isValid = false;

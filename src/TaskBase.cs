@@ -207,7 +207,7 @@ namespace Welririx.Core.BatchProcessing {
                     else
                     {
                         this._taskBaseData.SetNotNull("CONDITION");
-                        this._taskBaseData.CONDITION = ((string)(value));
+                        this._taskBaseData.CONDITION = value;
                     }
 
                     if ( sendChangedNotification ) InternalOnPropertyChanged("CONDITION", this._taskBaseData.CONDITION);
@@ -246,7 +246,7 @@ namespace Welririx.Core.BatchProcessing {
                     else
                     {
                         this._taskBaseData.SetNotNull("CONTINUEONERROR");
-                        this._taskBaseData.CONTINUEONERROR = ((bool)(value)) ? "Y" : "N";
+                        this._taskBaseData.CONTINUEONERROR = value ? "Y" : "N";
                     }
 
                     if ( sendChangedNotification ) InternalOnPropertyChanged("CONTINUEONERROR", this._taskBaseData.CONTINUEONERROR);
@@ -282,7 +282,7 @@ namespace Welririx.Core.BatchProcessing {
                     else
                     {
                         this._taskBaseData.SetNotNull("MONIKER");
-                        this._taskBaseData.MONIKER = ((string)(value));
+                        this._taskBaseData.MONIKER = value;
                     }
 
                     if ( sendChangedNotification ) InternalOnPropertyChanged("MONIKER", this._taskBaseData.MONIKER);
@@ -346,7 +346,7 @@ namespace Welririx.Core.BatchProcessing {
                     else
                     {
                         this._taskBaseData.SetNotNull("TASKKEY");
-                        this._taskBaseData.TASKKEY = ((int)(value));
+                        this._taskBaseData.TASKKEY = value;
                     }
 
                     if ( sendChangedNotification )
@@ -386,7 +386,7 @@ namespace Welririx.Core.BatchProcessing {
                     else
                     {
                         this._taskBaseData.SetNotNull("TASKNAME");
-                        this._taskBaseData.TASKNAME = ((string)(value));
+                        this._taskBaseData.TASKNAME = value;
                     }
 
                     if ( sendChangedNotification ) InternalOnPropertyChanged("TASKNAME", this._taskBaseData.TASKNAME);
@@ -422,7 +422,7 @@ namespace Welririx.Core.BatchProcessing {
                     else
                     {
                         this._taskBaseData.SetNotNull("TASKTYPE");
-                        this._taskBaseData.TASKTYPE = ((string)(value));
+                        this._taskBaseData.TASKTYPE = value;
                     }
 
                     if ( sendChangedNotification ) InternalOnPropertyChanged("TASKTYPE", this._taskBaseData.TASKTYPE);
@@ -458,7 +458,7 @@ namespace Welririx.Core.BatchProcessing {
                     else
                     {
                         this._taskBaseData.SetNotNull("UCCAPPLETNAME");
-                        this._taskBaseData.UCCAPPLETNAME = ((string)(value));
+                        this._taskBaseData.UCCAPPLETNAME = value;
                     }
 
                     if ( sendChangedNotification ) InternalOnPropertyChanged("UCCAPPLETNAME", this._taskBaseData.UCCAPPLETNAME);
@@ -497,7 +497,7 @@ namespace Welririx.Core.BatchProcessing {
                     else
                     {
                         this._taskBaseData.SetNotNull("USECALENDAR");
-                        this._taskBaseData.USECALENDAR = ((bool)(value)) ? "Y" : "N";
+                        this._taskBaseData.USECALENDAR = value ? "Y" : "N";
                     }
 
                     if ( sendChangedNotification ) InternalOnPropertyChanged("USECALENDAR", this._taskBaseData.USECALENDAR);
@@ -518,16 +518,12 @@ namespace Welririx.Core.BatchProcessing {
 
         protected override Result CheckAllRequired()
         {
-          Result retVal = Result.Success;
-          if (Result.Success == retVal) retVal = base.CheckAllRequired();
-          return retVal;
+          return base.CheckAllRequired();
         }
 
         protected override Result CheckChildrenInDatabase()
         {
-          Result retVal = Result.Success;
-          retVal = base.CheckChildrenInDatabase();
-          return retVal;
+          return base.CheckChildrenInDatabase();
         }
 
             public override object GetDataValue(string name)
@@ -589,8 +585,7 @@ namespace Welririx.Core.BatchProcessing {
 
         public static Result GetFKRelationships(ref RelationPool oFKRelationships)
         {
-          Result retVal = Result.Success;
-          return retVal;
+          return Result.Success;
         }
 
         public static Result GetSchemaTable(out SchemaTable oTable)

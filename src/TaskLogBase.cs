@@ -116,13 +116,13 @@ namespace Welririx.Core.BatchProcessing
 				//If child created with default values.
 				if(resultSchedule[0].Code == 30)
 				{
-					((IScheduleBase)(ISchedule)cSchedule).ScheduleKey = this._taskLogBaseData.SCHEDULEKEY;
+					((ISchedule)cSchedule).ScheduleKey = this._taskLogBaseData.SCHEDULEKEY;
 				}
 				//Check to see if the object was created
 				else if(cSchedule != null)
 				{
 					//Make sure the property and child primary value are in sync.
-					this._taskLogBaseData.SCHEDULEKEY = ((IScheduleBase)(ISchedule)cSchedule).ScheduleKey;
+					this._taskLogBaseData.SCHEDULEKEY = ((ISchedule)cSchedule).ScheduleKey;
 					InternalOnPropertyChanged( "SCHEDULEKEY", _taskLogBaseData.SCHEDULEKEY );
 				}
 				return (ISchedule)cSchedule;
@@ -448,10 +448,10 @@ namespace Welririx.Core.BatchProcessing
 						ADDBY.CommonID = "AddedBy";
 						ADDBY.DataType = "V";
 						ADDBY.ParentObject = oTable;
-						ADDBY.Length = Convert.ToInt16((int)30);
-						ADDBY.UseSearchOrder = Convert.ToInt16((int)0);
-						ADDBY.ShowSearchOrder = Convert.ToInt16((int)0);
-						ADDBY.DefaultValue = Convert.ToString("");
+						ADDBY.Length = 30;
+						ADDBY.UseSearchOrder = 0;
+						ADDBY.ShowSearchOrder = 0;
+						ADDBY.DefaultValue = "";
 						ADDBY.HasCheckConstraint = false;
 						oTable.Columns.Add("ADDBY", ADDBY);
 		
@@ -461,10 +461,10 @@ namespace Welririx.Core.BatchProcessing
 						ADDDTTM.CommonID = "AddedDateTime";
 						ADDDTTM.DataType = "T";
 						ADDDTTM.ParentObject = oTable;
-						ADDDTTM.Length = Convert.ToInt16((int)0);
-						ADDDTTM.UseSearchOrder = Convert.ToInt16((int)0);
-						ADDDTTM.ShowSearchOrder = Convert.ToInt16((int)0);
-						ADDDTTM.DefaultValue = Convert.ToString("GETDATE()");
+						ADDDTTM.Length = 0;
+						ADDDTTM.UseSearchOrder = 0;
+						ADDDTTM.ShowSearchOrder = 0;
+						ADDDTTM.DefaultValue = "GETDATE()";
 						ADDDTTM.HasCheckConstraint = false;
 						oTable.Columns.Add("ADDDTTM", ADDDTTM);
 		
@@ -474,10 +474,10 @@ namespace Welririx.Core.BatchProcessing
 						MODBY.CommonID = "LastModifiedBy";
 						MODBY.DataType = "V";
 						MODBY.ParentObject = oTable;
-						MODBY.Length = Convert.ToInt16((int)30);
-						MODBY.UseSearchOrder = Convert.ToInt16((int)0);
-						MODBY.ShowSearchOrder = Convert.ToInt16((int)0);
-						MODBY.DefaultValue = Convert.ToString("");
+						MODBY.Length = 30;
+						MODBY.UseSearchOrder = 0;
+						MODBY.ShowSearchOrder = 0;
+						MODBY.DefaultValue = "";
 						MODBY.HasCheckConstraint = false;
 						oTable.Columns.Add("MODBY", MODBY);
 		
@@ -487,10 +487,10 @@ namespace Welririx.Core.BatchProcessing
 						MODDTTM.CommonID = "LastModifiedDateTime";
 						MODDTTM.DataType = "T";
 						MODDTTM.ParentObject = oTable;
-						MODDTTM.Length = Convert.ToInt16((int)0);
-						MODDTTM.UseSearchOrder = Convert.ToInt16((int)0);
-						MODDTTM.ShowSearchOrder = Convert.ToInt16((int)0);
-						MODDTTM.DefaultValue = Convert.ToString("");
+						MODDTTM.Length = 0;
+						MODDTTM.UseSearchOrder = 0;
+						MODDTTM.ShowSearchOrder = 0;
+						MODDTTM.DefaultValue = "";
 						MODDTTM.HasCheckConstraint = false;
 						oTable.Columns.Add("MODDTTM", MODDTTM);
 		
@@ -500,10 +500,10 @@ namespace Welririx.Core.BatchProcessing
 						NOTE.CommonID = "Note";
 						NOTE.DataType = "V";
 						NOTE.ParentObject = oTable;
-						NOTE.Length = Convert.ToInt16((int)2000);
-						NOTE.UseSearchOrder = Convert.ToInt16((int)0);
-						NOTE.ShowSearchOrder = Convert.ToInt16((int)0);
-						NOTE.DefaultValue = Convert.ToString("");
+						NOTE.Length = 2000;
+						NOTE.UseSearchOrder = 0;
+						NOTE.ShowSearchOrder = 0;
+						NOTE.DefaultValue = "";
 						NOTE.HasCheckConstraint = false;
 						oTable.Columns.Add("NOTE", NOTE);
 		
@@ -513,10 +513,10 @@ namespace Welririx.Core.BatchProcessing
 						SCHEDULEKEY.CommonID = "Schedule";
 						SCHEDULEKEY.DataType = "I";
 						SCHEDULEKEY.ParentObject = oTable;
-						SCHEDULEKEY.Length = Convert.ToInt16((int)0);
-						SCHEDULEKEY.UseSearchOrder = Convert.ToInt16((int)0);
-						SCHEDULEKEY.ShowSearchOrder = Convert.ToInt16((int)0);
-						SCHEDULEKEY.DefaultValue = Convert.ToString("1");
+						SCHEDULEKEY.Length = 0;
+						SCHEDULEKEY.UseSearchOrder = 0;
+						SCHEDULEKEY.ShowSearchOrder = 0;
+						SCHEDULEKEY.DefaultValue = "1";
 						SCHEDULEKEY.HasCheckConstraint = false;
 						SCHEDULEKEY.FKey = "Core.BatchProcessing.SCHEDULE";
 						SCHEDULEKEY.FKeyAsCommonID = "Core.BatchProcessing.Schedule";
@@ -529,10 +529,10 @@ namespace Welririx.Core.BatchProcessing
 						STATUS.CommonID = "Status";
 						STATUS.DataType = "V";
 						STATUS.ParentObject = oTable;
-						STATUS.Length = Convert.ToInt16((int)40);
-						STATUS.UseSearchOrder = Convert.ToInt16((int)0);
-						STATUS.ShowSearchOrder = Convert.ToInt16((int)0);
-						STATUS.DefaultValue = Convert.ToString("");
+						STATUS.Length = 40;
+						STATUS.UseSearchOrder = 0;
+						STATUS.ShowSearchOrder = 0;
+						STATUS.DefaultValue = "";
 						STATUS.HasCheckConstraint = false;
 						oTable.Columns.Add("STATUS", STATUS);
 		
@@ -542,10 +542,10 @@ namespace Welririx.Core.BatchProcessing
 						TASKLOGKEY.CommonID = "TaskLogKey";
 						TASKLOGKEY.DataType = "I";
 						TASKLOGKEY.ParentObject = oTable;
-						TASKLOGKEY.Length = Convert.ToInt16((int)0);
-						TASKLOGKEY.UseSearchOrder = Convert.ToInt16((int)0);
-						TASKLOGKEY.ShowSearchOrder = Convert.ToInt16((int)0);
-						TASKLOGKEY.DefaultValue = Convert.ToString("");
+						TASKLOGKEY.Length = 0;
+						TASKLOGKEY.UseSearchOrder = 0;
+						TASKLOGKEY.ShowSearchOrder = 0;
+						TASKLOGKEY.DefaultValue = "";
 						TASKLOGKEY.HasCheckConstraint = false;
 						TASKLOGKEY.Key = "PRIMARY";
 						TASKLOGKEY.RefTable = "ZEQ_TASKLOG";

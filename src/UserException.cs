@@ -430,9 +430,7 @@ namespace Welririx.Core.BatchProcessing
 
     private Result UserExceptionForPenalty(object contextObject)
     {
-      Result result = Result.Success;
-
-      return result;
+      return Result.Success;
     }
 
     private Result UserExceptionForDelinquency(object contextObject)

@@ -70,7 +70,7 @@ namespace Welririx.Core.BatchProcessing
                     LoadByKey();
                 }
                 Result resRet = null;
-                Welririx.Core.Business.IComponent cRet = (Welririx.Core.Business.IComponent)null;
+                Welririx.Core.Business.IComponent cRet = null;
                 // Create a child if, it's not already, or we haven't specified a FK on the Parent.
                 if (_userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY == NullDefault.IntDefault) {
                     _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY = 1;
@@ -79,12 +79,12 @@ namespace Welririx.Core.BatchProcessing
                 resRet = GetChild("Welririx.Core.BatchProcessing.BatchProcessException", "BatchProcessException", ref cRet, true);
                 if ((resRet[0].Code == 30)) {
                     // Reset the recref in case we've have to use the reset backup.
-                    ((Welririx.Core.BatchProcessing.IBatchProcessExceptionBase)((Welririx.Core.BatchProcessing.IBatchProcessException)(cRet))).BatchProcessExceptionKey = _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY;
+                    ((Welririx.Core.BatchProcessing.IBatchProcessException)(cRet)).BatchProcessExceptionKey = _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY;
                 }
                 else {
                     // Copy any new foriegn key values over to parent.
                     if ((cRet != null)) {
-                        _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY = ((Welririx.Core.BatchProcessing.IBatchProcessExceptionBase)((Welririx.Core.BatchProcessing.IBatchProcessException)(cRet))).BatchProcessExceptionKey;
+                        _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY = ((Welririx.Core.BatchProcessing.IBatchProcessException)(cRet)).BatchProcessExceptionKey;
                         InternalOnPropertyChanged("BATCHPROCESSEXCEPTIONKEY", _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY);
                     }
                 }
@@ -95,21 +95,21 @@ namespace Welririx.Core.BatchProcessing
                     LoadByKey();
                 }
                 bool internalDidChange = false;
-                if (((((Welririx.Core.BatchProcessing.IBatchProcessException)(value)) == null) 
+                if (((value == null) 
                             && (_userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY != NullDefault.IntDefault)) 
-                            || (((Welririx.Core.BatchProcessing.IBatchProcessException)(value)) != null) 
-                            && (_userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY != ((Welririx.Core.BatchProcessing.IBatchProcessExceptionBase)(((Welririx.Core.BatchProcessing.IBatchProcessException)(value)))).BatchProcessExceptionKey)) {
+                            || (value != null) 
+                            && (_userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY != value.BatchProcessExceptionKey)) {
                     _userExceptionBaseData.SetDirty("BATCHPROCESSEXCEPTIONKEY");
                     internalDidChange = true;
                 }
-                if ((((Welririx.Core.BatchProcessing.IBatchProcessException)(value)) == null) 
-                            || (((Welririx.Core.BatchProcessing.IBatchProcessExceptionBase)(value)).BatchProcessExceptionKey == 0)) {
+                if ((value == null) 
+                            || (value.BatchProcessExceptionKey == 0)) {
                     RemoveChild("Welririx.Core.BatchProcessing.BatchProcessException", "BatchProcessException");
                     _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY = 1;
                 }
                 else {
-                    SetChild("Welririx.Core.BatchProcessing.BatchProcessException", "BatchProcessException", ((Welririx.Core.Business.IComponent)(value)));
-                    _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY = ((Welririx.Core.BatchProcessing.IBatchProcessExceptionBase)(value)).BatchProcessExceptionKey;
+                    SetChild("Welririx.Core.BatchProcessing.BatchProcessException", "BatchProcessException", value);
+                    _userExceptionBaseData.BATCHPROCESSEXCEPTIONKEY = value.BatchProcessExceptionKey;
                 }
                 _userExceptionBaseData.SetNotNull("BATCHPROCESSEXCEPTIONKEY");
                 if (internalDidChange) {
@@ -124,7 +124,7 @@ namespace Welririx.Core.BatchProcessing
                     LoadByKey();
                 }
                 Result resRet = null;
-                Welririx.Core.Business.IComponent cRet = (Welririx.Core.Business.IComponent)null;
+                Welririx.Core.Business.IComponent cRet = null;
                 // Create a child if, it's not already, or we haven't specified a FK on the Parent.
                 if (_userExceptionBaseData.LINEITEMSETUPKEY == NullDefault.IntDefault) {
                     _userExceptionBaseData.LINEITEMSETUPKEY = 1;
@@ -133,12 +133,12 @@ namespace Welririx.Core.BatchProcessing
                 resRet = GetChild("Welririx.Billing.LineItemSetup", "LineItemSetup", ref cRet, true);
                 if ((resRet[0].Code == 30)) {
                     // Reset the recref in case we've have to use the reset backup.
-                    ((Welririx.Billing.ILineItemSetupBase)((Welririx.Billing.ILineItemSetup)(cRet))).LineItemSetupKey = _userExceptionBaseData.LINEITEMSETUPKEY;
+                    ((Welririx.Billing.ILineItemSetup)(cRet)).LineItemSetupKey = _userExceptionBaseData.LINEITEMSETUPKEY;
                 }
                 else {
                     // Copy any new foriegn key values over to parent.
                     if ((cRet != null)) {
-                        _userExceptionBaseData.LINEITEMSETUPKEY = ((Welririx.Billing.ILineItemSetupBase)((Welririx.Billing.ILineItemSetup)(cRet))).LineItemSetupKey;
+                        _userExceptionBaseData.LINEITEMSETUPKEY = ((Welririx.Billing.ILineItemSetup)(cRet)).LineItemSetupKey;
                         InternalOnPropertyChanged("LINEITEMSETUPKEY", _userExceptionBaseData.LINEITEMSETUPKEY);
                     }
                 }
@@ -149,21 +149,21 @@ namespace Welririx.Core.BatchProcessing
                     LoadByKey();
                 }
                 bool internalDidChange = false;
-                if (((((Welririx.Billing.ILineItemSetup)(value)) == null) 
+                if (((value == null) 
                             && (_userExceptionBaseData.LINEITEMSETUPKEY != NullDefault.IntDefault)) 
-                            || (((Welririx.Billing.ILineItemSetup)(value)) != null) 
-                            && (_userExceptionBaseData.LINEITEMSETUPKEY != ((Welririx.Billing.ILineItemSetupBase)(((Welririx.Billing.ILineItemSetup)(value)))).LineItemSetupKey)) {
+                            || (value != null) 
+                            && (_userExceptionBaseData.LINEITEMSETUPKEY != value.LineItemSetupKey)) {
                     _userExceptionBaseData.SetDirty("LINEITEMSETUPKEY");
                     internalDidChange = true;
                 }
-                if ((((Welririx.Billing.ILineItemSetup)(value)) == null) 
-                            || (((Welririx.Billing.ILineItemSetupBase)(value)).LineItemSetupKey == 0)) {
+                if ((value == null) 
+                            || (value.LineItemSetupKey == 0)) {
                     RemoveChild("Welririx.Billing.LineItemSetup", "LineItemSetup");
                     _userExceptionBaseData.LINEITEMSETUPKEY = 1;
                 }
                 else {
-                    SetChild("Welririx.Billing.LineItemSetup", "LineItemSetup", ((Welririx.Core.Business.IComponent)(value)));
-                    _userExceptionBaseData.LINEITEMSETUPKEY = ((Welririx.Billing.ILineItemSetupBase)(value)).LineItemSetupKey;
+                    SetChild("Welririx.Billing.LineItemSetup", "LineItemSetup", value);
+                    _userExceptionBaseData.LINEITEMSETUPKEY = value.LineItemSetupKey;
                 }
                 _userExceptionBaseData.SetNotNull("LINEITEMSETUPKEY");
                 if (internalDidChange) {
@@ -245,7 +245,7 @@ namespace Welririx.Core.BatchProcessing
         [ClientVisibility(ClientVisibility.VisibilityLevel.Private)]
         public override Welririx.Core.Business.IComponentData UnderlyingDataStore {
             get {
-                return ((Welririx.Core.Business.IComponentData)(_userExceptionBaseData));
+                return _userExceptionBaseData;
             }
         }
         
@@ -265,9 +265,9 @@ namespace Welririx.Core.BatchProcessing
             }
             Result nestedCheckBatchProcessException = Result.Success;
             if ((this.BatchProcessException != null)) {
-                nestedCheckBatchProcessException = ((Welririx.Core.Business.IComponent)(this.BatchProcessException)).CheckRequiredIDs();
+                nestedCheckBatchProcessException = this.BatchProcessException.CheckRequiredIDs();
             }
-            if ((this.BatchProcessException == null) || ((Welririx.Core.Business.IComponent)(this.BatchProcessException)).IsNullRec 
+            if ((this.BatchProcessException == null) || this.BatchProcessException.IsNullRec 
                         || IsNull("BATCHPROCESSEXCEPTIONKEY") 
                         || !nestedCheckBatchProcessException.IsSuccess) {
                 sOut = sOut.Add(nestedCheckBatchProcessException);
@@ -296,7 +296,7 @@ namespace Welririx.Core.BatchProcessing
             sOut = base.CheckChildrenInDatabase();
             if ((this.BatchProcessException != null)) {
                 /* Check "thisable" in database to ensure it is not null. */
-                res = ((Welririx.Core.Business.IComponent)(this.BatchProcessException)).CheckInDatabase();
+                res = this.BatchProcessException.CheckInDatabase();
                 if (!res.IsSuccess) {
                     sOut = sOut.Add(new Result(7056002L, ((ResultSeverity)(ResultSeverity.Error + 0x40)), LoadLocalString("Component_ErrorInvalidRecord", new string[] {
                                         "BatchProcessException"})));
@@ -304,8 +304,8 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else {
                     if ((IsDirty("BATCHPROCESSEXCEPTIONKEY") 
-                                && (!((Welririx.Core.Business.IComponent)(this.BatchProcessException)).IsEffective 
-                                && ((Welririx.Core.Business.IReadOnlyComponent)(this.BatchProcessException)).IsLoaded))) {
+                                && (!this.BatchProcessException.IsEffective 
+                                && this.BatchProcessException.IsLoaded))) {
                         sOut = sOut.Add(new Result(2029L, ((ResultSeverity)(ResultSeverity.Error + 0x40)), LoadLocalString("Component_ErrorNotEffective", new string[] {
                                             "BatchProcessException"})));
                     }
@@ -317,7 +317,7 @@ namespace Welririx.Core.BatchProcessing
             }
             if ((LineItemSetup != null)) {
                 /* Check "thisable" in database to ensure it is not null. */
-                res = ((Welririx.Core.Business.IComponent)(LineItemSetup)).CheckInDatabase();
+                res = LineItemSetup.CheckInDatabase();
                 if (!res.IsSuccess) {
                     sOut = sOut.Add(new Result(7056997L, ((ResultSeverity)(ResultSeverity.Error + 0x40)), LoadLocalString("Component_ErrorInvalidRecord", new string[] {
                                         "LineItemSetup"})));
@@ -325,8 +325,8 @@ namespace Welririx.Core.BatchProcessing
                 }
                 else {
                     if ((IsDirty("LINEITEMSETUPKEY") 
-                                && (!((Welririx.Core.Business.IComponent)(LineItemSetup)).IsEffective 
-                                && ((Welririx.Core.Business.IReadOnlyComponent)(LineItemSetup)).IsLoaded))) {
+                                && (!LineItemSetup.IsEffective 
+                                && LineItemSetup.IsLoaded))) {
                         sOut = sOut.Add(new Result(2029L, ((ResultSeverity)(ResultSeverity.Error + 0x40)), LoadLocalString("Component_ErrorNotEffective", new string[] {
                                             "LineItemSetup"})));
                     }

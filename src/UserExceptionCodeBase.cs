@@ -511,7 +511,6 @@ namespace Welririx.Core.BatchProcessing
 		protected override Result CheckAllRequired()
 		{
 			Result oResult = Result.Success;
-			Result oResultChild = Result.Success;
 			oResult = base.CheckAllRequired();
 			if (IsNull("CODE"))
 			{
@@ -545,7 +544,7 @@ namespace Welririx.Core.BatchProcessing
 					// Add failure for child
 					oResult = oResult.Add(oResultChild);
 				}
-				else if (IsDirty("HANDLERKEY") && Formula.IsEffective == false && ((IReadOnlyComponent)Formula).IsLoaded)
+				else if (IsDirty("HANDLERKEY") && Formula.IsEffective == false && Formula.IsLoaded)
 				{
 					// Handle prompt for non effective record
 					oResult = oResult.Add(new Result(2029L, ResultSeverity.ERROR, LoadLocalString("Component_ErrorNotEffective", new String[] {"Formula"})));
@@ -673,12 +672,12 @@ namespace Welririx.Core.BatchProcessing
 			if (oFKRelationships.ContainsKey("FK_USEREXCEPTIONCODE_FORMULA1") != true)
 			{
 				CRelation oRelation = new CRelation();
-				oRelation.Name = (string) "FK_USEREXCEPTIONCODE_FORMULA";
-				oRelation.FromProdFamAndTable = (string) "Core.BatchProcessing.USEREXCEPTIONCODE";
-				oRelation.FromKey = (string) "HANDLERKEY";
-				oRelation.ToProdFamAndTable = (string) "Core.EVENTHANDLER";
-				oRelation.ToKey = (string) "HANDLERKEY";
-				oRelation.CommonID = (string) "UserExceptionFormula";
+				oRelation.Name = "FK_USEREXCEPTIONCODE_FORMULA";
+				oRelation.FromProdFamAndTable = "Core.BatchProcessing.USEREXCEPTIONCODE";
+				oRelation.FromKey = "HANDLERKEY";
+				oRelation.ToProdFamAndTable = "Core.EVENTHANDLER";
+				oRelation.ToKey = "HANDLERKEY";
+				oRelation.CommonID = "UserExceptionFormula";
 				oFKRelationships.Add("FK_USEREXCEPTIONCODE_FORMULA1", oRelation);
 			}
 			return (oResult);
@@ -703,163 +702,163 @@ namespace Welririx.Core.BatchProcessing
 					{
 						// Create the table entity
 						oTable = new SchemaTable();
-						oTable.Name = (string) "USEREXCEPTIONCODE";
-						oTable.Owner = (string) "Core_BatchProcessing";
-						oTable.CommonID = (string) "UserExceptionCode";
-						oTable.ProductFamily = (string) "Core.BatchProcessing";
-						oTable.HasNullRec = (bool) true;
-						oTable.Moniker = (string) "Welririx.Core.BatchProcessing.UserExceptionCode";
+						oTable.Name = "USEREXCEPTIONCODE";
+						oTable.Owner = "Core_BatchProcessing";
+						oTable.CommonID = "UserExceptionCode";
+						oTable.ProductFamily = "Core.BatchProcessing";
+						oTable.HasNullRec = true;
+						oTable.Moniker = "Welririx.Core.BatchProcessing.UserExceptionCode";
 						oTable.TableType = (TableType) 84;
 						// Create the column entity
 						SchemaColumn oColumn_ADDBY = new SchemaColumn();
-						oColumn_ADDBY.Name = (string) "ADDBY";
-						oColumn_ADDBY.CommonID = (string) "AddedBy";
-						oColumn_ADDBY.DataType = (string) "V";
+						oColumn_ADDBY.Name = "ADDBY";
+						oColumn_ADDBY.CommonID = "AddedBy";
+						oColumn_ADDBY.DataType = "V";
 						oColumn_ADDBY.ParentObject = oTable;
 						oColumn_ADDBY.Length = (short) 30;
 						oColumn_ADDBY.UseSearchOrder = (short) 0;
 						oColumn_ADDBY.ShowSearchOrder = (short) 0;
-						oColumn_ADDBY.DefaultValue = (string) "";
-						oColumn_ADDBY.HasCheckConstraint = (bool) false;
+						oColumn_ADDBY.DefaultValue = "";
+						oColumn_ADDBY.HasCheckConstraint = false;
 						oTable.Columns.Add("ADDBY", oColumn_ADDBY);
 						// Create the column entity
 						SchemaColumn oColumn_ADDDTTM = new SchemaColumn();
-						oColumn_ADDDTTM.Name = (string) "ADDDTTM";
-						oColumn_ADDDTTM.CommonID = (string) "AddedDateTime";
-						oColumn_ADDDTTM.DataType = (string) "T";
+						oColumn_ADDDTTM.Name = "ADDDTTM";
+						oColumn_ADDDTTM.CommonID = "AddedDateTime";
+						oColumn_ADDDTTM.DataType = "T";
 						oColumn_ADDDTTM.ParentObject = oTable;
 						oColumn_ADDDTTM.Length = (short) 0;
 						oColumn_ADDDTTM.UseSearchOrder = (short) 0;
 						oColumn_ADDDTTM.ShowSearchOrder = (short) 0;
-						oColumn_ADDDTTM.DefaultValue = (string) "GETDATE()";
-						oColumn_ADDDTTM.HasCheckConstraint = (bool) false;
+						oColumn_ADDDTTM.DefaultValue = "GETDATE()";
+						oColumn_ADDDTTM.HasCheckConstraint = false;
 						oTable.Columns.Add("ADDDTTM", oColumn_ADDDTTM);
 						// Create the column entity
 						SchemaColumn oColumn_CODE = new SchemaColumn();
-						oColumn_CODE.Name = (string) "CODE";
-						oColumn_CODE.CommonID = (string) "Code";
-						oColumn_CODE.DataType = (string) "V";
+						oColumn_CODE.Name = "CODE";
+						oColumn_CODE.CommonID = "Code";
+						oColumn_CODE.DataType = "V";
 						oColumn_CODE.ParentObject = oTable;
 						oColumn_CODE.Length = (short) 25;
 						oColumn_CODE.UseSearchOrder = (short) 0;
 						oColumn_CODE.ShowSearchOrder = (short) 0;
-						oColumn_CODE.DefaultValue = (string) "";
-						oColumn_CODE.HasCheckConstraint = (bool) false;
-						oColumn_CODE.Key = (string) "UNIQUE";
+						oColumn_CODE.DefaultValue = "";
+						oColumn_CODE.HasCheckConstraint = false;
+						oColumn_CODE.Key = "UNIQUE";
 						oTable.UniqueConstraintColl.Add("Code");
 						oTable.Columns.Add("CODE", oColumn_CODE);
 						// Create the column entity
 						SchemaColumn oColumn_DESCRIPTION = new SchemaColumn();
-						oColumn_DESCRIPTION.Name = (string) "DESCRIPTION";
-						oColumn_DESCRIPTION.CommonID = (string) "Description";
-						oColumn_DESCRIPTION.DataType = (string) "V";
+						oColumn_DESCRIPTION.Name = "DESCRIPTION";
+						oColumn_DESCRIPTION.CommonID = "Description";
+						oColumn_DESCRIPTION.DataType = "V";
 						oColumn_DESCRIPTION.ParentObject = oTable;
 						oColumn_DESCRIPTION.Length = (short) 300;
 						oColumn_DESCRIPTION.UseSearchOrder = (short) 0;
 						oColumn_DESCRIPTION.ShowSearchOrder = (short) 0;
-						oColumn_DESCRIPTION.DefaultValue = (string) "";
-						oColumn_DESCRIPTION.HasCheckConstraint = (bool) false;
+						oColumn_DESCRIPTION.DefaultValue = "";
+						oColumn_DESCRIPTION.HasCheckConstraint = false;
 						oTable.Columns.Add("DESCRIPTION", oColumn_DESCRIPTION);
 						// Create the column entity
 						SchemaColumn oColumn_EFFECTIVEDATE = new SchemaColumn();
-						oColumn_EFFECTIVEDATE.Name = (string) "EFFECTIVEDATE";
-						oColumn_EFFECTIVEDATE.CommonID = (string) "EffectiveDate";
-						oColumn_EFFECTIVEDATE.DataType = (string) "T";
+						oColumn_EFFECTIVEDATE.Name = "EFFECTIVEDATE";
+						oColumn_EFFECTIVEDATE.CommonID = "EffectiveDate";
+						oColumn_EFFECTIVEDATE.DataType = "T";
 						oColumn_EFFECTIVEDATE.ParentObject = oTable;
 						oColumn_EFFECTIVEDATE.Length = (short) 0;
 						oColumn_EFFECTIVEDATE.UseSearchOrder = (short) 0;
 						oColumn_EFFECTIVEDATE.ShowSearchOrder = (short) 0;
-						oColumn_EFFECTIVEDATE.DefaultValue = (string) "";
-						oColumn_EFFECTIVEDATE.HasCheckConstraint = (bool) false;
+						oColumn_EFFECTIVEDATE.DefaultValue = "";
+						oColumn_EFFECTIVEDATE.HasCheckConstraint = false;
 						oTable.Columns.Add("EFFECTIVEDATE", oColumn_EFFECTIVEDATE);
 						// Create the column entity
 						SchemaColumn oColumn_EXPIREDATE = new SchemaColumn();
-						oColumn_EXPIREDATE.Name = (string) "EXPIREDATE";
-						oColumn_EXPIREDATE.CommonID = (string) "ExpireDate";
-						oColumn_EXPIREDATE.DataType = (string) "T";
+						oColumn_EXPIREDATE.Name = "EXPIREDATE";
+						oColumn_EXPIREDATE.CommonID = "ExpireDate";
+						oColumn_EXPIREDATE.DataType = "T";
 						oColumn_EXPIREDATE.ParentObject = oTable;
 						oColumn_EXPIREDATE.Length = (short) 0;
 						oColumn_EXPIREDATE.UseSearchOrder = (short) 0;
 						oColumn_EXPIREDATE.ShowSearchOrder = (short) 0;
-						oColumn_EXPIREDATE.DefaultValue = (string) "";
-						oColumn_EXPIREDATE.HasCheckConstraint = (bool) false;
+						oColumn_EXPIREDATE.DefaultValue = "";
+						oColumn_EXPIREDATE.HasCheckConstraint = false;
 						oTable.Columns.Add("EXPIREDATE", oColumn_EXPIREDATE);
 						// Create the column entity
 						SchemaColumn oColumn_HANDLERKEY = new SchemaColumn();
-						oColumn_HANDLERKEY.Name = (string) "HANDLERKEY";
-						oColumn_HANDLERKEY.CommonID = (string) "Formula";
-						oColumn_HANDLERKEY.DataType = (string) "I";
+						oColumn_HANDLERKEY.Name = "HANDLERKEY";
+						oColumn_HANDLERKEY.CommonID = "Formula";
+						oColumn_HANDLERKEY.DataType = "I";
 						oColumn_HANDLERKEY.ParentObject = oTable;
 						oColumn_HANDLERKEY.Length = (short) 0;
 						oColumn_HANDLERKEY.UseSearchOrder = (short) 0;
 						oColumn_HANDLERKEY.ShowSearchOrder = (short) 0;
-						oColumn_HANDLERKEY.DefaultValue = (string) "1";
-						oColumn_HANDLERKEY.HasCheckConstraint = (bool) false;
-						oColumn_HANDLERKEY.FKey = (string) "Core.EVENTHANDLER";
-						oColumn_HANDLERKEY.FKeyAsCommonID = (string) "Core.EventHandler";
-						oColumn_HANDLERKEY.FKeyColName = (string) "HANDLERKEY";
+						oColumn_HANDLERKEY.DefaultValue = "1";
+						oColumn_HANDLERKEY.HasCheckConstraint = false;
+						oColumn_HANDLERKEY.FKey = "Core.EVENTHANDLER";
+						oColumn_HANDLERKEY.FKeyAsCommonID = "Core.EventHandler";
+						oColumn_HANDLERKEY.FKeyColName = "HANDLERKEY";
 						oTable.Columns.Add("HANDLERKEY", oColumn_HANDLERKEY);
 						// Create the column entity
 						SchemaColumn oColumn_MODBY = new SchemaColumn();
-						oColumn_MODBY.Name = (string) "MODBY";
-						oColumn_MODBY.CommonID = (string) "LastModifiedBy";
-						oColumn_MODBY.DataType = (string) "V";
+						oColumn_MODBY.Name = "MODBY";
+						oColumn_MODBY.CommonID = "LastModifiedBy";
+						oColumn_MODBY.DataType = "V";
 						oColumn_MODBY.ParentObject = oTable;
 						oColumn_MODBY.Length = (short) 30;
 						oColumn_MODBY.UseSearchOrder = (short) 0;
 						oColumn_MODBY.ShowSearchOrder = (short) 0;
-						oColumn_MODBY.DefaultValue = (string) "";
-						oColumn_MODBY.HasCheckConstraint = (bool) false;
+						oColumn_MODBY.DefaultValue = "";
+						oColumn_MODBY.HasCheckConstraint = false;
 						oTable.Columns.Add("MODBY", oColumn_MODBY);
 						// Create the column entity
 						SchemaColumn oColumn_MODDTTM = new SchemaColumn();
-						oColumn_MODDTTM.Name = (string) "MODDTTM";
-						oColumn_MODDTTM.CommonID = (string) "LastModifiedDateTime";
-						oColumn_MODDTTM.DataType = (string) "T";
+						oColumn_MODDTTM.Name = "MODDTTM";
+						oColumn_MODDTTM.CommonID = "LastModifiedDateTime";
+						oColumn_MODDTTM.DataType = "T";
 						oColumn_MODDTTM.ParentObject = oTable;
 						oColumn_MODDTTM.Length = (short) 0;
 						oColumn_MODDTTM.UseSearchOrder = (short) 0;
 						oColumn_MODDTTM.ShowSearchOrder = (short) 0;
-						oColumn_MODDTTM.DefaultValue = (string) "";
-						oColumn_MODDTTM.HasCheckConstraint = (bool) false;
+						oColumn_MODDTTM.DefaultValue = "";
+						oColumn_MODDTTM.HasCheckConstraint = false;
 						oTable.Columns.Add("MODDTTM", oColumn_MODDTTM);
 						// Create the column entity
 						SchemaColumn oColumn_PROCESSTYPE = new SchemaColumn();
-						oColumn_PROCESSTYPE.Name = (string) "PROCESSTYPE";
-						oColumn_PROCESSTYPE.CommonID = (string) "ProcessType";
-						oColumn_PROCESSTYPE.DataType = (string) "I";
+						oColumn_PROCESSTYPE.Name = "PROCESSTYPE";
+						oColumn_PROCESSTYPE.CommonID = "ProcessType";
+						oColumn_PROCESSTYPE.DataType = "I";
 						oColumn_PROCESSTYPE.ParentObject = oTable;
 						oColumn_PROCESSTYPE.Length = (short) 0;
 						oColumn_PROCESSTYPE.UseSearchOrder = (short) 0;
 						oColumn_PROCESSTYPE.ShowSearchOrder = (short) 0;
-						oColumn_PROCESSTYPE.DefaultValue = (string) "1";
-						oColumn_PROCESSTYPE.HasCheckConstraint = (bool) true;
+						oColumn_PROCESSTYPE.DefaultValue = "1";
+						oColumn_PROCESSTYPE.HasCheckConstraint = true;
 						oTable.Columns.Add("PROCESSTYPE", oColumn_PROCESSTYPE);
 						// Create the column entity
 						SchemaColumn oColumn_TYPEINDICATOR = new SchemaColumn();
-						oColumn_TYPEINDICATOR.Name = (string) "TYPEINDICATOR";
-						oColumn_TYPEINDICATOR.CommonID = (string) "TypeIndicator";
-						oColumn_TYPEINDICATOR.DataType = (string) "I";
+						oColumn_TYPEINDICATOR.Name = "TYPEINDICATOR";
+						oColumn_TYPEINDICATOR.CommonID = "TypeIndicator";
+						oColumn_TYPEINDICATOR.DataType = "I";
 						oColumn_TYPEINDICATOR.ParentObject = oTable;
 						oColumn_TYPEINDICATOR.Length = (short) 0;
 						oColumn_TYPEINDICATOR.UseSearchOrder = (short) 0;
 						oColumn_TYPEINDICATOR.ShowSearchOrder = (short) 0;
-						oColumn_TYPEINDICATOR.DefaultValue = (string) "1";
-						oColumn_TYPEINDICATOR.HasCheckConstraint = (bool) true;
+						oColumn_TYPEINDICATOR.DefaultValue = "1";
+						oColumn_TYPEINDICATOR.HasCheckConstraint = true;
 						oTable.Columns.Add("TYPEINDICATOR", oColumn_TYPEINDICATOR);
 						// Create the column entity
 						SchemaColumn oColumn_USEREXCEPTIONCODEKEY = new SchemaColumn();
-						oColumn_USEREXCEPTIONCODEKEY.Name = (string) "USEREXCEPTIONCODEKEY";
-						oColumn_USEREXCEPTIONCODEKEY.CommonID = (string) "UserExceptionCodeKey";
-						oColumn_USEREXCEPTIONCODEKEY.DataType = (string) "I";
+						oColumn_USEREXCEPTIONCODEKEY.Name = "USEREXCEPTIONCODEKEY";
+						oColumn_USEREXCEPTIONCODEKEY.CommonID = "UserExceptionCodeKey";
+						oColumn_USEREXCEPTIONCODEKEY.DataType = "I";
 						oColumn_USEREXCEPTIONCODEKEY.ParentObject = oTable;
 						oColumn_USEREXCEPTIONCODEKEY.Length = (short) 0;
 						oColumn_USEREXCEPTIONCODEKEY.UseSearchOrder = (short) 0;
 						oColumn_USEREXCEPTIONCODEKEY.ShowSearchOrder = (short) 0;
-						oColumn_USEREXCEPTIONCODEKEY.DefaultValue = (string) "";
-						oColumn_USEREXCEPTIONCODEKEY.HasCheckConstraint = (bool) false;
-						oColumn_USEREXCEPTIONCODEKEY.Key = (string) "PRIMARY";
-						oColumn_USEREXCEPTIONCODEKEY.RefTable = (string) "ZEQ_USEREXCEPTIONCODE";
+						oColumn_USEREXCEPTIONCODEKEY.DefaultValue = "";
+						oColumn_USEREXCEPTIONCODEKEY.HasCheckConstraint = false;
+						oColumn_USEREXCEPTIONCODEKEY.Key = "PRIMARY";
+						oColumn_USEREXCEPTIONCODEKEY.RefTable = "ZEQ_USEREXCEPTIONCODE";
 						oTable.PrimaryKeyColl.Add("USEREXCEPTIONCODEKEY");
 						oTable.Columns.Add("USEREXCEPTIONCODEKEY", oColumn_USEREXCEPTIONCODEKEY);
 						// Create the table

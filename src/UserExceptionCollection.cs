@@ -165,12 +165,12 @@ namespace Welririx.Core.BatchProcessing
 				result += DataServices.ExecSQL(UserInfo.GetProvider(), queryExceptions.ToString(), null, ref p_dsBillRunExceptions);
 				if (!result.IsSuccess)
 				{
-					result += new Result((object)this, 7056998L, ResultSeverity.ThreadError, "SQL query failed in GetExceptionsForBillRun()."); 
+					result += new Result(this, 7056998L, ResultSeverity.ThreadError, "SQL query failed in GetExceptionsForBillRun()."); 
 				}
 			}
 			catch(Exception ex)
 			{
-				result += new Result((object)this, 7056998L, ResultSeverity.ThreadError, "Unable to build the query to retrive User Exceptions in GetExceptionsForBillRun()." + ex.ToString(), ex);
+				result += new Result(this, 7056998L, ResultSeverity.ThreadError, "Unable to build the query to retrive User Exceptions in GetExceptionsForBillRun()." + ex.ToString(), ex);
 			}
 			return result;
 		}
@@ -242,12 +242,12 @@ namespace Welririx.Core.BatchProcessing
 				result += DataServices.ExecSQL(UserInfo.GetProvider(), queryExceptions.ToString(), null, ref p_dsDirectDebitRunExceptions);
 				if (!result.IsSuccess)
 				{
-					result += new Result((object)this, 7056998L, ResultSeverity.ThreadError, "SQL query failed in GetExceptionsForBillRun().");
+					result += new Result(this, 7056998L, ResultSeverity.ThreadError, "SQL query failed in GetExceptionsForBillRun().");
 				}
 			}
 			catch (Exception ex)
 			{
-				result += new Result((object)this, 7056998L, ResultSeverity.ThreadError, "Unable to build the query to retrive User Exceptions in GetExceptionsForBillRun()." + ex.ToString(), ex);
+				result += new Result(this, 7056998L, ResultSeverity.ThreadError, "Unable to build the query to retrive User Exceptions in GetExceptionsForBillRun()." + ex.ToString(), ex);
 			}
 			return result;
 		}
@@ -290,7 +290,7 @@ namespace Welririx.Core.BatchProcessing
 			}
 			catch (Exception ex)
 			{
-				result += new Result((object)this, 7056998L, ResultSeverity.ThreadError, "Unable to build the query to retrive User Exceptions in BuildUserExceptionQuery()." + ex.ToString(), ex);
+				result += new Result(this, 7056998L, ResultSeverity.ThreadError, "Unable to build the query to retrive User Exceptions in BuildUserExceptionQuery()." + ex.ToString(), ex);
 			}
 			return result;
 		}

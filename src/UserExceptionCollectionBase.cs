@@ -174,7 +174,7 @@ namespace Welririx.Core.BatchProcessing {
 		/// </summary>
 		[ClientVisibility(ClientVisibility.VisibilityLevel.Restricted)]
 		public override IComponentData UnderlyingDataStore {
-			get { return (IComponentData)_userExceptionBaseData; }
+			get { return _userExceptionBaseData; }
 		}
 
 		/// <summary>

@@ -57,7 +57,7 @@ namespace Welririx.Core
 
 		public bool IsFailure
 		{
-			get { return (int)Severity >= (int)ResultSeverity.Error; }
+			get { return Severity >= ResultSeverity.Error; }
 		}
 	}
 

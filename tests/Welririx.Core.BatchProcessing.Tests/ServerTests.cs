@@ -26,7 +26,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 
 			Result duplicate = NewServer("alpha").Add();
 			Assert.True(duplicate.HasFailed);
-			Assert.Contains(4539999L, new[] { duplicate[duplicate.Count - 1].Code });
+			Assert.Equal(4539999L, duplicate[duplicate.Count - 1].Code);
 			Assert.Contains("already exists", duplicate.Description);
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM core_batchprocessing.SERVER WHERE NAME = 'alpha'"));
 		}

@@ -231,7 +231,7 @@ namespace Welririx.Core.BatchProcessing.Tests
 			NewSchedule(first);
 			NewSchedule(second);
 			Assert.Contains("More than one", Assert.Throws<ArgumentException>(() => new TaskCollection().GetActiveTask("nightly")).Message);
-			Schedule inactive = (Schedule)((ISchedule)second.Schedule[0]);
+			Schedule inactive = (Schedule)second.Schedule[0];
 			inactive.ScheduleStatus = Welririx.Core.BatchManager.BatchScheduleStatus.None;
 			inactive.Update().Assert();
 			Assert.Equal(first.TaskKey, new TaskCollection().GetActiveTask("nightly").TaskKey);
